@@ -1,0 +1,810 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Management;
+using System.Net;
+using System.Reflection;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using CreateFolder.Properties;
+using Lextm.SharpSnmpLib;
+using Lextm.SharpSnmpLib.Messaging;
+using log4net;
+
+namespace CreateFolder
+{
+    public partial class FormWizard : Form
+    {
+        /// <summary>現在行に直前部分の色変更と文字を大きくする</summary>
+        private void setProcedureNames(List<string> nameList, Panel panel, int highLightLineNo)
+        {
+            int lineNo = -1;
+            int initPosY = PROCEDURE_TITLE_Y_POS;
+            int initPosX = PROCEDURE_TITLE_INDENT;
+
+            foreach (string name in nameList)
+            {
+                Label lblProcName = new Label();
+                lblProcName.Text = name;
+                Point pos = new Point(initPosX, initPosY);
+
+                float fontSize;
+                FontStyle fontSytle;
+
+                // The first entry is the bold 12pt title. The rest use lineNo from 0 on: entries
+                // before highLightLineNo turn gray, the entry at highLightLineNo is bold blue, and
+                // later ones stay the default color.
+                if (lineNo < 0)
+                {
+                    fontSize = 12f;
+                    fontSytle = FontStyle.Bold;
+
+                    // 2回目以降のX座標の位置
+                    initPosX = PROCEDURE_NAME_INDENT;
+                    // プロシージャタイトルの次位置
+                    initPosY = initPosY + PROCEDURE_TITLE_GAP;
+                }
+                else
+                {
+                    fontSize = 9f;
+                    fontSytle = FontStyle.Regular;
+                    initPosY = initPosY + PROCEDURE_NAME_GAP;
+
+                    if (lineNo == highLightLineNo)
+                    {
+                        fontSytle = FontStyle.Bold;
+                        lblProcName.ForeColor = Color.FromArgb(0x00, 0x80, 0xC0);
+                    }
+                    else if (lineNo < highLightLineNo)
+                    {
+                        lblProcName.ForeColor = Color.Gray;
+                    }
+                }
+
+                lblProcName.Font = new Font(Properties.Resources.FONT, fontSize, fontSytle);
+                lblProcName.AutoSize = true;
+                lblProcName.Location = pos;
+                panel.Controls.Add(lblProcName);
+                // BringToFront keeps each label above any controls already in the panel.
+                lblProcName.BringToFront();
+                lineNo++;
+            }
+        }
+        /// <summary>
+        /// OSのバージョン情報を[メジャーバージョンNo.マイナーバージョンNo]形式で返却する
+        /// </summary>
+        /// <returns></returns>
+        private string getWinVersion()
+        {
+            LOG.DebugFormat("{0}：start", MethodBase.GetCurrentMethod().Name);
+            string result = string.Empty;
+            OperatingSystem os = Environment.OSVersion;
+            Console.WriteLine(os.ToString());
+            Console.WriteLine(os.VersionString);
+            Console.WriteLine(os.Version.ToString());
+            Console.WriteLine(os.Platform);
+            Console.WriteLine(os.Version.Major);
+            Console.WriteLine(os.Version.Minor);
+            Console.WriteLine(os.Version.Build);
+            Console.WriteLine(os.Version.Revision);
+            Console.WriteLine(os.ServicePack);
+            Console.WriteLine(os.Version.MajorRevision);
+            Console.WriteLine(os.Version.MinorRevision);
+
+            // Gives a string such as "6.1" or "10.0". Environment.OSVersion can report a lower
+            // version than the real one when the application manifest does not declare the newer
+            // OS.
+            result = os.Version.Major + "." + os.Version.Minor;
+
+            LOG.DebugFormat("{0}：end", MethodBase.GetCurrentMethod().Name);
+
+            return result;
+        }
+        /// <summary>
+        /// PCユーザ一覧をコンボボックスに設定し、ログインユーザを選択状態にする
+        /// </summary>
+        private void setComboBoxPCUserList()
+        {
+            LOG.DebugFormat("{0}：start", MethodBase.GetCurrentMethod().Name);
+            // The same list and the same selection are loaded into all three combo boxes, so their
+            // indexes stay aligned.
+            ComboBox[] targetComboBoxArray = new ComboBox[] { cmbP3UserName, cmbTRP7PcUser, fMain.ComboBoxUser };
+
+            try
+            {
+
+                List<UserInfo> uList = UserInfo.GetList("WinNT://" + Environment.MachineName);
+                foreach (UserInfo ui in uList)
+                {
+                    foreach (ComboBox cb in targetComboBoxArray)
+                    {
+                        cb.Items.Add(ui.ParentName + ui.Name);
+                    }
+                }
+                string currentUser = getLoginUserName();
+                Console.Out.WriteLine(currentUser);
+                LOG.DebugFormat("{0}：fullUserName = {1}", MethodBase.GetCurrentMethod().Name, currentUser);
+
+                int count = 0;
+                foreach (UserInfo u in uList)
+                {
+                    // count ends at the index of the matching user, or at uList.Count if the login
+                    // user is not among the local accounts. The match ignores case.
+                    if (currentUser.Equals(u.ParentName + u.Name, StringComparison.CurrentCultureIgnoreCase))
+                    {
+                        break;
+                    }
+                    count++;
+                }
+
+                // When there is no match, the login user (for example a domain account) is
+                // appended as the last item, so index count is still valid and selects it.
+                if (count == uList.Count)
+                {
+                    foreach (ComboBox cb in targetComboBoxArray)
+                    {
+                        cb.Items.Add(currentUser);
+                    }
+                }
+
+                foreach (ComboBox cb in targetComboBoxArray)
+                {
+                    cb.SelectedIndex = count;
+                }
+
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(Properties.Resources.ERR_MSG_FATAL, Properties.Resources.ERR_TITLE_CREATE_FOLDER, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                LOG.ErrorFormat("{0}：PCユーザ一覧表示でエラー：\n{1}", MethodBase.GetCurrentMethod().Name, ex.ToString());
+            }
+            LOG.DebugFormat("{0}：end", MethodBase.GetCurrentMethod().Name);
+
+        }
+        /// <summary>
+        /// WmiManager.GetUserNameからユーザ名を取得できない場合は環境変数の内容から「ドメイン名＋\+ユーザ名」を返却する
+        /// </summary>
+        /// <returns>ドメイン名＋\+ユーザ名</returns>
+        private string getLoginUserName()
+        {
+            string userName = WmiManager.GetUserName();
+            if (string.IsNullOrEmpty(userName))
+            {
+                userName = Environment.UserDomainName + "\\" + Environment.UserName;
+            }
+            LOG.DebugFormat("{0}：Login user name=[{1}]", MethodBase.GetCurrentMethod().Name, userName);
+            return userName;
+        }
+
+        /// <summary>
+        /// MFPリストを返す。
+        /// MFPを検索する
+        /// </summary>
+        /// <returns>検出機器リスト</returns>
+        public static List<string> GetMFPList()
+        {
+            LOG.DebugFormat("{0}：start", MethodBase.GetCurrentMethod().Name);
+            // machineInfoList and mfpTable are static and shared, so they are cleared first;
+            // without this, a second search would append duplicates of the earlier results.
+            machineInfoList.Clear();
+            mfpTable.Clear();
+
+            OctetString community = new OctetString("public");
+            // GetMFPList reads localBroadCasetAddr, so setListBoxMFPList must compute it before
+            // calling here; otherwise the previous value, or an unparsable one, is used. Port 161
+            // is the standard SNMP agent port.
+            IPEndPoint destination = new IPEndPoint(IPAddress.Parse(localBroadCasetAddr), 161);
+            Discoverer disc = new Discoverer();
+            disc.AgentFound += DiscovererAgentFound;
+            // Discover blocks for the 6000 ms timeout while agents answer through
+            // DiscovererAgentFound, so mfpTable is only complete after this call returns. The call
+            // runs on the calling thread, so the UI stays unresponsive for those six seconds.
+            disc.Discover(VersionCode.V1, destination, community, 6000);
+            // mfpTableの機器を機器情報一覧に表示する
+            foreach (string key in mfpTable.Keys)
+            {
+                string machineInfoName = string.Empty;
+                // Keys are agent endpoints in the form "address:port", so the text before the
+                // first colon is the IP address. A key with no colon would make IndexOf return -1
+                // and Substring throw.
+                string machineIpAddress = key.Substring(0, key.IndexOf(":"));
+                string[] mfpInfoArray = mfpTable[key].ToString().Split(' ');
+                // Only the first four space-separated words of the device description are kept,
+                // each with a leading space: "A B C D E" becomes " A B C D".
+                for (int i = 0; i < mfpInfoArray.Count() && i <= 3; i++)
+                {
+                    machineInfoName = machineInfoName + " " + mfpInfoArray[i];
+                }
+                // Devices whose shortened name contains "IPSiO" are left out of the list.
+                if (machineInfoName.Contains("IPSiO"))
+                    continue;
+
+                machineInfoList.Add(string.Format("{0}  ({1})", machineInfoName, machineIpAddress));
+            }
+
+            LOG.DebugFormat("{0}：end", MethodBase.GetCurrentMethod().Name);
+            return machineInfoList;
+        }
+
+        /// <summary>
+        /// 機器情報一覧表示
+        /// </summary>
+        private void setListBoxMFPList()
+        {
+            LOG.DebugFormat("{0}：start", MethodBase.GetCurrentMethod().Name);
+            try
+            {
+                // ステップ判別表示されたMフレーム機器のテキストをクリアする
+                machineSelectControl.initialize();
+
+                // IPアドレスと本機名置換え用。
+                mfpIpAddr = string.Empty;
+
+                // ステップ判別表示されたMフレーム 機器の文字列。IPアドレスを追加した形式。
+                this.displayedContents = string.Empty;
+
+                this.ipaddr = fMain.getIPAddress();
+                //ローカル IP にマッチするサブネットマスクを検出
+                string localSubNetMask = string.Empty;
+                foreach (System.Net.NetworkInformation.NetworkInterface ni in System.Net.NetworkInformation.NetworkInterface.GetAllNetworkInterfaces())
+                {
+                    if ((ni.OperationalStatus == System.Net.NetworkInformation.OperationalStatus.Up) &&
+                        (ni.NetworkInterfaceType != System.Net.NetworkInformation.NetworkInterfaceType.Loopback) &&
+                        (ni.NetworkInterfaceType != System.Net.NetworkInformation.NetworkInterfaceType.Tunnel))
+                    {
+                        System.Net.NetworkInformation.IPInterfaceProperties ipProps = ni.GetIPProperties();
+                        if (ipProps != null)
+                        {
+                            foreach (System.Net.NetworkInformation.UnicastIPAddressInformation ipInfo in ipProps.UnicastAddresses)
+                            {
+                                if (string.Equals(ipInfo.Address.ToString(), ipaddr))
+                                {
+                                    localSubNetMask = ipInfo.IPv4Mask.ToString();
+                                    break;
+                                }
+                            }
+                            if (!string.IsNullOrEmpty(localSubNetMask))
+                            {
+                                break;
+                            }
+                        }
+                    }
+                }
+
+                //ローカル IP と NOT(サブネットマスク) の OR の演算結果が、ブロードキャスト アドレス
+                string[] ipArray = ipaddr.Split('.');
+                string[] subNetMaskArray = localSubNetMask.Split('.');
+                byte[] broadCastAddrArray = new byte[4];
+                for (int i = 0; i < ipArray.Length; i++)
+                {
+                    broadCastAddrArray[i] = (byte)(Byte.Parse(ipArray[i]) | ~Byte.Parse(subNetMaskArray[i]));
+                }
+
+                localBroadCasetAddr = string.Format("{0}.{1}.{2}.{3}", broadCastAddrArray[0], broadCastAddrArray[1], broadCastAddrArray[2], broadCastAddrArray[3]);
+
+                GetMFPList();
+                machineSelectControl.setMachineList(machineInfoList);
+                machineSelectControlTRP2.setMachineList(machineInfoList);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(Properties.Resources.ERR_MSG_FATAL, Properties.Resources.ERR_TITLE_CREATE_FOLDER, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                LOG.ErrorFormat("{0}：機器情報一覧表示でエラー：\n{1}", MethodBase.GetCurrentMethod().Name, ex.ToString());
+            }
+            LOG.DebugFormat("{0}：end", MethodBase.GetCurrentMethod().Name);
+        }
+
+        /// <summary>
+        /// SNMP受信イベントハンドラ
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private static void DiscovererAgentFound(object sender, AgentFoundEventArgs e)
+        {
+            LOG.DebugFormat("{0}：start", MethodBase.GetCurrentMethod().Name);
+            string ipAddress = e.Agent.ToString();
+            System.Console.WriteLine("{0} announces {1}", e.Agent, e.Variable == null ? "it supports v3" : e.Variable.Data.ToString());
+            // A null Variable means the agent answered as SNMPv3 only and sent no description, so
+            // it cannot be matched and is skipped.
+            if (e.Variable != null)
+            {
+                string deviceName = e.Variable.Data.ToString();
+                LOG.DebugFormat("{0}：AgentGet：{1} {2}", MethodBase.GetCurrentMethod().Name, ipAddress, deviceName);
+
+                // Only agents whose description contains "RALVIRIX" are recorded. The ContainsKey
+                // check keeps a repeated answer from the same endpoint from making Add throw on a
+                // duplicate key.
+                if ((deviceName.IndexOf("RALVIRIX") >= 0) && (!mfpTable.ContainsKey(ipAddress)))
+                {
+                    mfpTable.Add(ipAddress, deviceName);
+                }
+            }
+            else
+            {
+                LOG.DebugFormat("AgentGet：{0} e.Variable is null", ipAddress);
+            }
+            LOG.DebugFormat("{0}：end", MethodBase.GetCurrentMethod().Name);
+        }
+
+
+        /// <summary>
+        /// ネットワーク情報を判別して戻す
+        /// 同一ネットワーク内の場合:ホスト名
+        /// それ以外の場合:IPアドレス
+        /// </summary>
+        /// <param name="pMachineInfo">機器のIPアドレス</param>
+        /// <returns>ネットワーク情報</returns>
+        private string getHostInfo(string pMachineInfo)
+        {
+            LOG.DebugFormat("{0}：start", MethodBase.GetCurrentMethod().Name);
+
+            string rhostName = string.Empty;
+            this.ipaddr = string.Empty;
+            this.hostname = string.Empty;
+            try
+            {
+                this.hostname = Dns.GetHostName();
+                // The result is unused, but a resolution failure here jumps to the catch and
+                // leaves hostname set while ipaddr stays empty.
+                IPHostEntry ipEntry = Dns.GetHostEntry(this.hostname);
+
+                // ローカルのIPアドレスを取得
+                this.ipaddr = fMain.getIPAddress();
+
+            }
+            catch (Exception e)
+            {
+                Console.WriteLine(e.ToString());
+                LOG.ErrorFormat("{0}：！！！ ネットワーク情報取得中にエラー  \n" + e.ToString()
+                    + "\n*******************************", MethodBase.GetCurrentMethod().Name);
+            }
+
+            // If host lookup failed, the local IP, when known, is returned instead of the host
+            // name. An empty result means neither could be found.
+            if (this.hostname != string.Empty)
+            {
+                string strLocalIP = pMachineInfo;
+                if (this.ipaddr != string.Empty)
+                {
+                    int pos_tmp = strLocalIP.LastIndexOf('.');
+                    int pos_my = ipaddr.LastIndexOf('.');
+
+                    if (pos_tmp > 0 && strLocalIP.Substring(0, pos_tmp).Equals(ipaddr.Substring(0, pos_my)))
+                    {
+                        //同一ネットワーク内
+                        rhostName = this.hostname;
+                    }
+                    else if (this.ipaddr != string.Empty)
+                    {
+                        //ネットワーク情報取得（別ドメイン）
+                        rhostName = this.ipaddr;
+                    }
+                }
+            }
+            else if (this.ipaddr != string.Empty)
+            {
+                //ネットワーク情報取得
+                rhostName = this.ipaddr;
+            }
+
+            LOG.DebugFormat("{0}：end", MethodBase.GetCurrentMethod().Name);
+
+            return rhostName;
+        }
+
+        /// <summary>
+        /// 出力先フォルダパス一覧設定
+        /// </summary>
+        private void setCmbBoxP4Path()
+        {
+            this.ipaddr = string.Empty;
+            this.hostname = string.Empty;
+
+            string folderName;
+
+            cmbP4FolderPath.Items.Clear();
+            folderName = createNewFolderRadioButton.Checked ? textBoxFolderName.Text : cmbP2Folder.Text;
+
+            // IPアドレスでのパスを設定する
+            this.ipaddr = fMain.getIPAddress();
+            // Two candidates are offered, IP-based first and host-name-based second. Index 0, the
+            // IP path, becomes the default.
+            cmbP4FolderPath.Items.Add(@"\\" + this.ipaddr + @"\" + folderName);
+
+            // 端末名でのパスを設定する
+            this.hostname = Dns.GetHostName();
+            cmbP4FolderPath.Items.Add(@"\\" + this.hostname + @"\" + folderName);
+
+            // 出力先を第一候補に設定
+            cmbP4FolderPath.SelectedIndex = 0;
+        }
+
+        private void setSelectFolder(TextBox textbox)
+        {
+            LOG.DebugFormat("{0}：start", MethodBase.GetCurrentMethod().Name);
+            LOG.InfoFormat("{0}：フォルダ選択ボタン押下\n", MethodBase.GetCurrentMethod().Name);
+
+            // フォルダパスから直前選択したフォルダパスを取得
+            var strSelectPath = getPathFromWindowsName(textbox.Text);
+
+            // 取得したフォルダパスの存在チェック
+            if (!Directory.Exists(strSelectPath))
+            {
+                // デフォルトはデスクトップ
+                strSelectPath = CreateFolderUtil.getDesktopDirectory();
+            }
+
+            FolderBrowserDialog folderBrowser = new FolderBrowserDialog { SelectedPath = strSelectPath, Description = Properties.Resources.SELECT_DEST_SHARE_FOLDER, ShowNewFolderButton = false };
+
+            // If the dialog is cancelled, the text box and its styling are left unchanged.
+            if (folderBrowser.ShowDialog() != DialogResult.OK)
+            {
+                return;
+            }
+            // The box shows the display name from getWindowsFolderName; getPathFromWindowsName
+            // turns it back into a path on the next browse or check.
+            textbox.Text = CreateFolderUtil.getWindowsFolderName(folderBrowser.SelectedPath);
+            textbox.Font = new Font(Properties.Resources.FONT, 9f, FontStyle.Regular);
+            textbox.ForeColor = System.Drawing.Color.Black;
+
+            LOG.InfoFormat("{0}：end フォルダ選択結果:{1}, 表示名：{2}\n", MethodBase.GetCurrentMethod().Name, folderBrowser.SelectedPath, textbox.Text);
+        }
+
+        /// <summary>
+        /// フォルダ選択ボタンイベント
+        /// </summary>
+        /// <param name="sender">送信元</param>
+        /// <param name="e">イベントデータ</param>
+        private void buttonSelectFolder_Click(object sender, EventArgs e)
+        {
+            LOG.DebugFormat("{0}：start", MethodBase.GetCurrentMethod().Name);
+
+            setSelectFolder(textBoxFolderPath);
+            LOG.DebugFormat("{0}：end", MethodBase.GetCurrentMethod().Name);
+        }
+
+        /// <summary>
+        /// フォルダ名からフォルダパスを取得する
+        /// </summary>
+        /// <param name="name">フォルダ名</param>
+        /// <returns>フォルダパス</returns>
+        private string getPathFromWindowsName(string name)
+        {
+            LOG.DebugFormat("{0}：start", MethodBase.GetCurrentMethod().Name);
+
+            string pathForCommand = string.Empty;
+            String[] path = name.Split('(', ')');
+
+            // 文字に括弧がある場合は()内を抜粋、括弧がないときは入力内容そのまま
+            pathForCommand = path.Length > 2 ? path[1] : name;
+
+            LOG.DebugFormat("{0}：end", MethodBase.GetCurrentMethod().Name);
+            return pathForCommand;
+        }
+
+        /// <summary>
+        /// 入力画面の共有フォルダパスより共有名チェックして
+        /// 共有フォルダ参照ダイアログから「次へ」ボタン押下
+        /// </summary>
+        /// <param name="sender">押下ボタン</param>
+        /// <param name="e">イベント引数</param>
+        private void btnP2Next_Click(object sender, EventArgs e)
+        {
+            LOG.DebugFormat("{0}：start", MethodBase.GetCurrentMethod().DeclaringType.Name);
+
+            checkFolderSetting(createNewFolderRadioButton.Checked, textBoxFolderName.Text, textBoxFolderPath.Text, cmbP2Folder.Text);
+
+            LOG.DebugFormat("{0}：end", MethodBase.GetCurrentMethod().DeclaringType.Name);
+        }
+
+        private void checkFolderSetting(Boolean createNew, String folderNameSetting, String folderPathSetting, String existingFolder)
+        {
+
+            try
+            {
+                LOG.DebugFormat("{0}：start", MethodBase.GetCurrentMethod().DeclaringType.Name);
+
+                Cursor = Cursors.WaitCursor;
+
+                if (createNew)
+                {
+                    // 共有フォルダ名の入力チェック
+                    if (string.IsNullOrEmpty(folderNameSetting)
+                        || folderNameSetting.Equals(Properties.Resources.TXT_P2_INITIAL_001))
+                    {
+                        MessageBox.Show(Properties.Resources.TEXT_BOX_FOLDER_NAME_EMPTY_ERROR_TEXT,
+                            Properties.Resources.TEXT_BOX_FOLDER_NAME_INPUT_ERROR_CAPTION,
+                            MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        throw new Exception("input error . FolderName");
+                    }
+
+                    // 文字列のバイト数チェック
+                    if (Encoding.GetEncoding("Shift_JIS").GetByteCount(folderNameSetting) > 80)
+                    {
+                        MessageBox.Show(Properties.Resources.FOLDER_NAME_LENGTH_ERROR_TEXT,
+                            Properties.Resources.TEXT_BOX_FOLDER_NAME_INPUT_ERROR_CAPTION,
+                            MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        throw new Exception("input error . FolderName");
+                    }
+
+                    // ファイル名として不適切な文字を含んでいる場合はエラー
+                    if (!IsSafePath(folderNameSetting))
+                    {
+                        MessageBox.Show(Properties.Resources.TEXT_BOX_FOLDER_NAME_CONTAINS_ILLEGAL_CHARS_ERROR_TEXT,
+                            Properties.Resources.TEXT_BOX_FOLDER_NAME_INPUT_ERROR_CAPTION,
+                            MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        throw new Exception("input error . FolderName");
+                    }
+
+                    // 作成先フォルダパスの入力チェック
+                    if (string.IsNullOrEmpty(folderPathSetting)
+                        || folderPathSetting.Equals(Properties.Resources.TXT_P2_INITIAL_002))
+                    {
+                        MessageBox.Show(Properties.Resources.ERR_MSG_CMD_FOLDER_PATH_NOT_SET,
+                            Properties.Resources.TEXT_BOX_FOLDER_PATH_INPUT_ERROR_CAPTION,
+                            MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        throw new Exception("input error . FolderPath");
+                    }
+
+                    try
+                    {
+                        // フォルダパス取得
+                        var strCommand = getPathFromWindowsName(folderPathSetting);
+
+                        // フォルダパスの存在チェック
+                        if (!Directory.Exists(strCommand))
+                        {
+                            //フォルダパスがないときはエラー
+                            MessageBox.Show(Properties.Resources.TEXT_BOX_FOLDER_PATH_ERROR_TEXT,
+                                Properties.Resources.TEXT_BOX_FOLDER_PATH_INPUT_ERROR_CAPTION,
+                                MessageBoxButtons.OK, MessageBoxIcon.Error);
+
+                            throw new Exception("input error . Folder Not Found！！ FolderPath");
+                        }
+                        // 作成先に作成する新規共有フォルダと同名の共有先がすでにないかをチェックする
+                        var strSameNameSharePath = this.getSharedFolderPath(folderNameSetting);
+
+                        // 同名共有フォルダが見つかった場合はエラー
+                        if (strSameNameSharePath != String.Empty)
+                        {
+                            var existFolder = String.Empty;
+                            // 見つかった共有パスが実際に存在する場合のみ作成場所を表示する
+                            if (Directory.Exists(strSameNameSharePath))
+                            {
+                                existFolder = "　" + Properties.Resources.ITEM_DEST_SHARE_FOLDER + strSameNameSharePath + "\n";
+                            }
+
+                            StringBuilder sb1 = new StringBuilder();
+                            sb1.Append(Properties.Resources.EXISTS_SAME_NAME_SHARE_FOLDER_ERROR_1);
+                            sb1.Append(Properties.Resources.EXISTS_SAME_NAME_SHARE_FOLDER_ERROR_2_WIZARD);
+                            sb1.Append(Properties.Resources.EXISTS_SAME_NAME_SHARE_FOLDER_ERROR_3);
+                            sb1.Append(Properties.Resources.ITEM_SHARE_FOLDER_NAME + folderNameSetting + "\n");
+                            sb1.Append(existFolder + "\n");
+                            MessageBox.Show(sb1.ToString(), Properties.Resources.ERR_TITLE_CREATE_FOLDER, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            LOG.ErrorFormat("{0}：!!! 共有フォルダーの作成エラー  \n同じ名前の共有フォルダーが存在します。[共有フォルダー名]を変更してください。\n\n[見つかった共有フォルダー情報]\n\u3000共有フォルダー名：" + folderNameSetting + "\n\u3000作成場所：" + strSameNameSharePath, MethodBase.GetCurrentMethod().DeclaringType.Name);
+                            throw new Exception(string.Format("{0}", "Found Same Folder Name."));
+                        }
+
+                        // A separator is added only when the parent path lacks a trailing
+                        // backslash, so "C:\" does not become "C:\\name".
+                        var strPath = strCommand + (strCommand.EndsWith(@"\") ? @"" : @"\") + folderNameSetting;
+                        if (Directory.Exists(strPath))
+                        {
+                            StringBuilder sb1 = new StringBuilder();
+                            sb1.Append(Properties.Resources.ERR_MSG_EXISTING_SAME_NAME_DEST_TEXT_1);
+                            sb1.Append(Properties.Resources.ERR_MSG_EXISTING_SAME_NAME_DEST_TEXT_2_WIZARD);
+                            sb1.Append(Properties.Resources.EXISTS_SAME_NAME_SHARE_FOLDER_ERROR_3);
+                            sb1.Append(Properties.Resources.ITEM_SHARE_FOLDER_NAME + folderNameSetting + "\n");
+                            sb1.Append(Properties.Resources.ITEM_DEST_SHARE_FOLDER + strPath + "\n");
+                            MessageBox.Show(sb1.ToString(), Properties.Resources.ERR_TITLE_CREATE_FOLDER, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            throw new Exception(string.Format("{0}", "Found Same Folder Name."));
+                        }
+
+                        // Returning without an exception is the only signal that the new-folder
+                        // input passed all checks.
+                        return;
+                    }
+                    catch (Exception exSmb)
+                    {
+                        Console.Out.WriteLine(exSmb.ToString());
+                        LOG.ErrorFormat("{0}：！！！ 共有フォルダー作成エラー  \n" + exSmb.ToString()
+                            + "\n*******************************", MethodBase.GetCurrentMethod().DeclaringType.Name);
+                        LOG.DebugFormat("{0}：end", MethodBase.GetCurrentMethod().DeclaringType.Name);
+                        // Every validation failure is thrown again, wrapped, so the caller sees an
+                        // exception and does not advance the wizard. The message box has already
+                        // been shown by then.
+                        throw new Exception(string.Format("{0}", exSmb.ToString()));
+                    }
+                }
+                else if (String.IsNullOrEmpty(existingFolder))
+                {
+                    MessageBox.Show(Properties.Resources.TEXT_BOX_FOLDER_NAME_EMPTY_ERROR_TEXT,
+                        Properties.Resources.TEXT_BOX_FOLDER_NAME_INPUT_ERROR_CAPTION,
+                        MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    throw new Exception("input error . Existing FolderName");
+                }
+            }
+            finally
+            {
+                this.Cursor = Cursors.Default;
+
+                LOG.DebugFormat("{0}：end", MethodBase.GetCurrentMethod().DeclaringType.Name);
+            }
+        }
+
+        /// <summary>
+        /// スキャン通知先ユーザ選択詳細から「次へ」ボタン押下
+        /// </summary>
+        /// <param name="sender">押下ボタン</param>
+        /// <param name="e">イベント引数</param>
+        private void btnP3Next_Click(object sender, EventArgs e)
+        {
+            LOG.DebugFormat("{0}：start", MethodBase.GetCurrentMethod().DeclaringType.Name);
+            this.Cursor = Cursors.WaitCursor;
+            try
+            {
+                // ユーザ名取得
+                var strCommand = cmbP3UserName.Text;
+
+                // ユーザ名の存在チェック
+                if (!string.IsNullOrEmpty(strCommand))
+                {
+                    // 文字列のバイト数チェック
+                    if (Encoding.GetEncoding("Shift_JIS").GetByteCount(strCommand) > 64)
+                    {
+                        MessageBox.Show(Properties.Resources.USER_NAME_LENGTH_ERROR_TEXT,
+                            Properties.Resources.USER_NAME_LENGTH_ERROR_CAPTION,
+                            MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        throw new Exception("input error . userInfo");
+                    }
+                }
+
+                passwordCheck(textBoxP3Pass.Text, textBoxP3PassConfirm.Text, "textBoxP4Path");
+
+                // 出力先設定
+                this.setCmbBoxP4Path();
+
+                // The path list is rebuilt on every pass, so a changed folder name or radio choice
+                // shows up on the next step.
+                return;
+            }
+            catch (Exception exWmi)
+            {
+                Console.Out.WriteLine(exWmi.ToString());
+                LOG.ErrorFormat("{0}：！！！ 共有フォルダー作成エラー  \n" + exWmi.ToString()
+                    + "\n*******************************", MethodBase.GetCurrentMethod().DeclaringType.Name);
+                throw new Exception(string.Format("{0}", exWmi.ToString()));
+            }
+            finally
+            {
+                this.Cursor = Cursors.Default;
+
+                LOG.DebugFormat("{0}：end", MethodBase.GetCurrentMethod().DeclaringType.Name);
+            }
+        }
+
+        /// <summary>
+        /// 出力先設定画面から「次へ」押下
+        /// </summary>
+        /// <param name="sender">押下ボタン</param>
+        /// <param name="e">イベント引数</param>
+        private void btnP4Next_Click(object sender, EventArgs e)
+        {
+            LOG.DebugFormat("{0}：start", MethodBase.GetCurrentMethod().DeclaringType.Name);
+            this.Cursor = Cursors.WaitCursor;
+
+            // Controls are disabled while checks run so the step cannot be submitted twice. The
+            // finally block enables them again on every path. The connect link is hidden here and
+            // not shown again in the finally block.
+            this.menuStrip1.Enabled = false;
+            this.textP4Destination.Enabled = false;
+            this.cmbP4FolderPath.Enabled = false;
+            this.buttonP4HeadLine.Enabled = false;
+            this.machineSelectControl.Enabled = false;
+            this.btnP4Back.Enabled = false;
+            this.btnP4Next.Enabled = false;
+            this.linkLabelP4Connect.Visible = false;
+
+            try
+            {
+                if (string.IsNullOrEmpty(textP4Destination.Text)
+                    || textP4Destination.Text.Equals(Properties.Resources.TXT_P4_INITIAL_001))
+                {
+                    MessageBox.Show(Properties.Resources.TEXT_P4_ADDRESS_NAME_EMPTY_ERROR_TEXT,
+                        Properties.Resources.ERR_TITLE_FOLDER_NAME, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    throw new Exception("input error . textP4Destination");
+                }
+
+                // 宛先名は16Byteを超えて入力させない
+                if (Encoding.GetEncoding("Shift_JIS").GetByteCount(textP4Destination.Text) > 16)
+                {
+                    MessageBox.Show(Properties.Resources.TEXT_P4_ADDRESS_NAME_LENGTH_ERROR_TEXT,
+                        Properties.Resources.ERR_TITLE_FOLDER_NAME, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    LOG.InfoFormat("{0}：機器の設定エラー：宛先名16バイト以上{1}", MethodBase.GetCurrentMethod().DeclaringType.Name, textP4Destination.Text);
+                    throw new Exception("input error . textP4Destination");
+                }
+
+                // SelectedItem is null when nothing is selected, so ToString() would throw before
+                // the null comparison is reached.
+                if ((cmbP4FolderPath.SelectedItem.ToString()) == null || cmbP4FolderPath.SelectedItem.ToString().Equals(""))
+                {
+                    MessageBox.Show(Properties.Resources.TEXT_BOX_P4_PATH_EMPTY_ERROR_TEXT,
+                        Properties.Resources.MACHINE_SETTING_ERROR_CAPTION, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    LOG.ErrorFormat("{0}：機器の設定エラー：PATH無し{1}", MethodBase.GetCurrentMethod().DeclaringType.Name, cmbP4FolderPath.SelectedItem.ToString());
+                    throw new Exception("input error . cmbP4FolderPath");
+                }
+                // 出力先に指定するフォルダパスのチェック(宛先設定は256Byteを超えて入力させない)
+                if ((cmbP4FolderPath.SelectedItem.ToString() != null)
+                    && (!cmbP4FolderPath.SelectedItem.ToString().Equals(""))
+                    && (Encoding.GetEncoding("Shift_JIS").GetByteCount(cmbP4FolderPath.SelectedItem.ToString()) > 256)
+                    )
+                {
+                    MessageBox.Show(Properties.Resources.TEXT_BOX_P4_PATH_LENGTH_ERROR_TEXT,
+                        Properties.Resources.INPUT_PASSWORD_ERROR_CAPTION, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    LOG.ErrorFormat("{0}：機器の設定エラー：PATH MAX BYTE OVER{1}", MethodBase.GetCurrentMethod().DeclaringType.Name, cmbP4FolderPath.SelectedItem.ToString());
+                    throw new Exception("input error . cmbP4FolderPath");
+                }
+
+                machineSelectCheck(machineSelectControl, labelP4ConnectCheck, linkLabelP4Connect, fMain.DhcpCaution);
+                setReportCreateFolderAddressMsg(false, labelP5Info);
+
+                machineSelectControl.setBackDisplayName(displayedContents);
+            }
+            finally
+            {
+                menuStrip1.Enabled = true;
+                textP4Destination.Enabled = true;
+                cmbP4FolderPath.Enabled = true;
+                buttonP4HeadLine.Enabled = true;
+                machineSelectControl.Enabled = true;
+                btnP4Back.Enabled = true;
+                btnP4Next.Enabled = true;
+
+                this.Cursor = Cursors.Default;
+
+                LOG.DebugFormat("{0}：end", MethodBase.GetCurrentMethod().DeclaringType.Name);
+            }
+        }
+        /// <summary>
+        /// 処理開始ボタンイベント
+        /// </summary>
+        /// <param name="sender">送信元</param>
+        /// <param name="e">イベントデータ</param>
+        private void btnP5Execute_Click(object sender, EventArgs e)
+        {
+            LOG.DebugFormat("{0}：start", MethodBase.GetCurrentMethod().DeclaringType.Name);
+            this.ToolStripMenuItemDetail_D.Enabled = false;
+            this.Cursor = Cursors.WaitCursor;
+            try
+            {
+                StateMachine.NextState = StateMachine.StateType.ENV_SETTING;
+                this.panelChange(StateMachine.NowState, StateMachine.NextState);
+                // DoEvents lets the new panel paint before the short pause, and only then is the
+                // current state advanced. If the order changed, the transition would run from a
+                // stale NowState.
+                Application.DoEvents();
+                Thread.Sleep(500);
+                StateMachine.NowState = StateMachine.NextState;
+            }
+            finally
+            {
+                this.Cursor = Cursors.Default;
+                LOG.DebugFormat("{0}：end", MethodBase.GetCurrentMethod().DeclaringType.Name);
+            }
+        }
+
+        private void btnP3Back_Click(object sender, EventArgs e)
+        {
+            LOG.DebugFormat("{0}：start", MethodBase.GetCurrentMethod().DeclaringType.Name);
+        }
+
+        private void btnP2Back_Click(object sender, EventArgs e)
+        {
+            LOG.DebugFormat("{0}：start", MethodBase.GetCurrentMethod().DeclaringType.Name);
+        }
+    }
+}
