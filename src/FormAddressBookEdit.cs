@@ -264,9 +264,9 @@ namespace CreateFolder
 
                 //機能が利用可能かどうか事前確認
                 COMMUNICATION_ERROR_CODE comResult = mc.communicateConfirm(machineIPAddress, true);
-                // FAILED and NOT_SUPPORT return without a message here. The finally block still
+                // ERROR and NOT_SUPPORT return without a message here. The finally block still
                 // restores the controls and the cursor.
-                if (comResult == COMMUNICATION_ERROR_CODE.FAILED)
+                if (comResult == COMMUNICATION_ERROR_CODE.ERROR)
                 {
                     LOG.Debug("buttonEdit_Click：communicateConfirm failed");
                     return;

@@ -8,7 +8,7 @@ using System.Net.NetworkInformation;
 using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
-using AddressBookListControl;
+using static CreateFolder.AddressBookListControl;
 
 namespace CreateFolder
 {

@@ -239,7 +239,7 @@ namespace CreateFolder
                     // 機種情報取得
                     //WIMコネクション接続
                     MACHINE_CONTROL_RESULT wimResult = await mc.executeWimConnect(setting, labelP6Execute, progressBar1, 9, null, false);
-                    if (wimResult != MACHINE_CONTROL_RESULT.OK)
+                    if (wimResult != MACHINE_CONTROL_RESULT.SUCCESS)
                     {
                         LOG.DebugFormat("{0}：executeWimConnect() Failed.\n", System.Reflection.MethodBase.GetCurrentMethod().DeclaringType.Name);
                         rslt = wimResult == MACHINE_CONTROL_RESULT.ERROR ? ErrorCode.WIM_1EH3_MATCH_CERTIFICATION_FAILED : ErrorCode.CONNECTION_ERROR;
