@@ -25,11 +25,11 @@ namespace CreateFolder {
 			string dispPath = string.Empty;
 
 			string regHead = ((string)Microsoft.Win32.Registry.GetValue(@"HKEY_LOCAL_MACHINE\SOFTWARE\Microsoft\Windows NT\CurrentVersion\ProfileList", "ProfilesDirectory", "")).Replace(@"\", @"\\");
-			Regex desktopRx = new Regex(@regHead + ".+" + @"\\\\Desktop");
-			Regex favoriteRx = new Regex(@regHead + ".+" + @"\\\\Favorites");
-			Regex documentRx = new Regex(@regHead + ".+" + @"\\\\Documents");
-			Regex downloadRx = new Regex(@regHead + ".+" + @"\\\\Downloads");
-			Regex pictureRx = new Regex(@regHead + ".+" + @"\\\\Pictures");
+			Regex desktopRx = new Regex(@regHead + ".+" + @"\\Desktop");
+			Regex favoriteRx = new Regex(@regHead + ".+" + @"\\Favorites");
+			Regex documentRx = new Regex(@regHead + ".+" + @"\\Documents");
+			Regex downloadRx = new Regex(@regHead + ".+" + @"\\Downloads");
+			Regex pictureRx = new Regex(@regHead + ".+" + @"\\Pictures");
 
 			if (desktopRx.IsMatch(path)) {
 				dispPath = CreateFolder.Properties.Resources.SP_FOLDER_DESKTOP + " (" + path + ")";
