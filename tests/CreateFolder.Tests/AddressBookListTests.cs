@@ -1,0 +1,142 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Linq;
+using System.Threading;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using CreateFolder.Properties;
+using Xunit;
+
+namespace CreateFolder.Tests
+{
+    /// <summary>
+    /// The address book list against the device stand-in of the run environment: the controls
+    /// of a form driven by AddressBookListControl as FormAddressBookEdit drives them.
+    /// </summary>
+    public class AddressBookListTests
+    {
+        private static string Env(string name)
+        {
+            string value = Environment.GetEnvironmentVariable(name);
+            if (string.IsNullOrEmpty(value))
+            {
+                throw new InvalidOperationException(name + " is not set: run the tests inside stubs/runenv.sh");
+            }
+            return value;
+        }
+
+        /// <summary>
+        /// Builds the list's controls on a form and runs <paramref name="steps"/> in its message
+        /// loop; each dialog opened meanwhile is recorded by caption and answered with its first button (Yes or OK).
+        /// </summary>
+        private static List<string> RunList(Func<AddressBookListControl, ListView, ComboBox, TextBox, Label, Task> steps)
+        {
+            var captions = new List<string>();
+            Exception error = null;
+            var thread = new Thread(() =>
+            {
+                SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+                var form = new Form();
+                var list = new ListView { View = View.Details, OwnerDraw = true, FullRowSelect = true, MultiSelect = false, Width = 480 };
+                var way = new ComboBox();
+                var word = new TextBox();
+                var page = new Label();
+                var progress = new Label();
+                var buttons = Enumerable.Range(0, 7).Select(i => new Button()).ToArray();
+                form.Controls.AddRange(new Control[] { list, way, word, page, progress });
+                form.Controls.AddRange(buttons);
+                var control = new AddressBookListControl("en", new MachineControl("en"))
+                {
+                    ButtonBreak = buttons[0], ButtonResume = buttons[1], ButtonNext = buttons[2], ButtonPrevious = buttons[3],
+                    ButtonSearch = buttons[4], ButtonToBottom = buttons[5], ButtonToTop = buttons[6],
+                    ComboBoxSelectWay = way, DisplayedPage = page, ListViewAddressList = list, ProgressText = progress, TextBoxSearch = word,
+                    MFP_SelectedAddress = Env("DEVICE_ADDRESS"),
+                };
+                list.DrawColumnHeader += (s, e) => control.listViewAddressList_DrawColumnHeader(e);
+                list.DrawItem += (s, e) => control.listViewAddressList_DrawItem(e);
+                var timer = new System.Windows.Forms.Timer { Interval = 200 };
+                timer.Tick += (s, e) =>
+                {
+                    // Only the dialogs of this thread: other tests may have dialogs open meanwhile.
+                    foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && !f.InvokeRequired).ToList())
+                    {
+                        captions.Add(dialog.Text);
+                        // A message box's first button is Yes, or OK when it only informs.
+                        dialog.Controls.OfType<Button>().First().PerformClick();
+                    }
+                };
+                form.Shown += async (s, e) =>
+                {
+                    timer.Start();
+                    try
+                    {
+                        control.initialize();
+                        await steps(control, list, way, word, progress);
+                    }
+                    catch (Exception ex)
+                    {
+                        error = ex;
+                    }
+                    form.Close();
+                };
+                Application.Run(form);
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            Assert.True(thread.Join(TimeSpan.FromMinutes(2)), "the list did not finish");
+            if (error != null)
+            {
+                throw new Exception("list steps failed", error);
+            }
+            return captions;
+        }
+
+        /// <summary>Searches and waits until the search has collected its result.</summary>
+        private static async Task Search(AddressBookListControl control, Label progress)
+        {
+            control.buttonSearch_Click();
+            var watch = Stopwatch.StartNew();
+            while (!progress.Text.EndsWith(Resources.ADDRESSBOOK_ITEM_UNIT))
+            {
+                Assert.True(watch.Elapsed < TimeSpan.FromMinutes(1), "search did not end: " + progress.Text);
+                await Task.Delay(100);
+            }
+        }
+
+        private static List<string> Names(ListView list)
+        {
+            return list.Items.Cast<ListViewItem>().Select(item => item.SubItems[(int)AddressBookListControl.COLUMN.NAME].Text).ToList();
+        }
+
+        [Fact]
+        public void ListsSearchesAndReadsChosenEntry()
+        {
+            List<string> all = null;
+            List<string> found = null;
+            Dictionary<AddressBookListControl.ADDRESSBOOK_LIST_ITEM, string> entry = null;
+
+            List<string> captions = RunList(async (control, list, way, word, progress) =>
+            {
+                // No search word: the whole book, after the caution.
+                await Search(control, progress);
+                all = Names(list);
+
+                way.SelectedItem = Resources.ADDRESSBOOK_NAME;
+                word.Text = "sales";
+                await Search(control, progress);
+                found = Names(list);
+
+                list.Items[0].Selected = true;
+                entry = await control.GetAddressBookInfo(Env("DEVICE_ADDRESS"),
+                    control.getSelectedItem(AddressBookListControl.COLUMN.REGISTRATION_NO), COMMUNICATION_ERROR_CODE.HTTP_ONLY);
+            });
+
+            Assert.Equal(new[] { Resources.CONFIRM }, captions);
+            Assert.Subset(new HashSet<string>(all), new HashSet<string> { "Scan", "Sales", "Office" });
+            Assert.Equal(new[] { "Sales" }, found);
+            Assert.Equal("Sales", entry[AddressBookListControl.ADDRESSBOOK_LIST_ITEM.ENTRY_NAME]);
+            Assert.Equal(@"\\" + Env("PC_ADDRESS") + @"\missing", entry[AddressBookListControl.ADDRESSBOOK_LIST_ITEM.FOLDER_PATH_NAME]);
+        }
+    }
+}
