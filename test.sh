@@ -15,7 +15,9 @@ if [ ${#need[@]} -gt 0 ]; then
 fi
 
 dotnet build tests/CreateFolder.Tests/CreateFolder.Tests.csproj -nologo -v q
-[ "${1:-}" = build ] && exit 0
+dotnet build stubs/DeviceStandIn/DeviceStandIn.csproj -nologo -v q
+export DEVICE_STANDIN_CMD="mono $PWD/stubs/DeviceStandIn/bin/Debug/net48/DeviceStandIn.exe $PWD/src/bin/Debug/net48/CreateFolder.exe"
+if [ "${1:-}" = build ]; then exit 0; fi
 
 runner="$(dotnet nuget locals global-packages --list | sed 's/^global-packages: *//')/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 stubs/runenv.sh mono "$runner" tests/CreateFolder.Tests/bin/Debug/net48/CreateFolder.Tests.dll -noshadow -parallel none

@@ -72,5 +72,17 @@ namespace CreateFolder {
 				ctl.Font = new System.Drawing.Font(CreateFolder.Properties.Resources.FONT, ctl.Font.SizeInPoints, ctl.Font.Style);
 			}
 		}
+
+		/// <summary>
+		/// Shows the form as a modal dialog. Mono enables the forms a modal dialog disabled again
+		/// only when the dialog really closes, not when it only hides itself (as the forms kept for
+		/// reuse do), so the forms that were enabled before are enabled again afterwards.
+		/// </summary>
+		public static DialogResult ShowDialog(Form dialog, IWin32Window owner) {
+			List<Form> enabledForms = Application.OpenForms.Cast<Form>().Where(f => f.Enabled).ToList();
+			DialogResult result = dialog.ShowDialog(owner);
+			enabledForms.ForEach(f => f.Enabled = true);
+			return result;
+		}
 	}
 }

@@ -72,7 +72,7 @@ namespace CreateFolder
 
         public void SetHeadLine(Form parent)
         {
-            this.ShowDialog(parent);
+            CreateFolderUtil.ShowDialog(this, parent);
         }
         public void Initialize(bool regNoEnable = true)
         {

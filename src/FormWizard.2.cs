@@ -397,6 +397,32 @@ namespace CreateFolder
         }
 
         /// <summary>
+        /// Host name of a device address by reverse DNS lookup
+        /// </summary>
+        /// <param name="ip">Device IP address</param>
+        /// <returns>Host name, or an empty string when the address has none</returns>
+        internal static string GetHostNameFromIP(string ip)
+        {
+            LOG.DebugFormat("{0}：start", MethodBase.GetCurrentMethod().Name);
+            string hostName = string.Empty;
+            try
+            {
+                hostName = Dns.GetHostEntry(IPAddress.Parse(ip)).HostName;
+            }
+            catch (Exception ex)
+            {
+                LOG.InfoFormat("{0}：no host name for {1}: {2}", MethodBase.GetCurrentMethod().Name, ip, ex.Message);
+            }
+            // Some resolvers answer the address itself when it has no name.
+            if (hostName == ip)
+            {
+                hostName = string.Empty;
+            }
+            LOG.DebugFormat("{0}：end [{1}]", MethodBase.GetCurrentMethod().Name, hostName);
+            return hostName;
+        }
+
+        /// <summary>
         /// 出力先フォルダパス一覧設定
         /// </summary>
         private void setCmbBoxP4Path()
@@ -487,6 +513,97 @@ namespace CreateFolder
         }
 
         /// <summary>
+        /// Shows the Next button of the chosen job (register or troubleshoot)
+        /// </summary>
+        /// <param name="sender">送信元</param>
+        /// <param name="e">イベントデータ</param>
+        private void radioButtonCreateFolder_CheckedChanged(object sender, EventArgs e)
+        {
+            bool createFolder = radioButtonCreateFolder.Checked;
+            btnP1Next.Enabled = btnP1Next.Visible = createFolder;
+            btnP1TRNext.Enabled = btnP1TRNext.Visible = !createFolder;
+        }
+
+        /// <summary>
+        /// Switches between a new folder and an existing shared folder
+        /// </summary>
+        /// <param name="sender">送信元</param>
+        /// <param name="e">イベントデータ</param>
+        private void createNewFolderRadioButton_CheckedChanged(object sender, EventArgs e)
+        {
+            bool createNew = createNewFolderRadioButton.Checked;
+            labelP2_FolderName.Enabled = textBoxFolderName.Enabled = createNew;
+            labelP2_FolderPath.Enabled = textBoxFolderPath.Enabled = buttonSelectFolder.Enabled = createNew;
+            labelP2_Folder.Enabled = labelP2_selectFolder.Enabled = cmbP2Folder.Enabled = !createNew;
+            if (!createNew)
+            {
+                fs.setComboBoxFolderList(cmbP2Folder);
+            }
+        }
+
+        private void textBoxFolderName_Enter(object sender, EventArgs e)
+        {
+            textBox_EnterCommon(textBoxFolderName, Properties.Resources.TXT_P2_INITIAL_001, false);
+        }
+
+        private void textBoxFolderName_Leave(object sender, EventArgs e)
+        {
+            textBox_LeaveCommon(textBoxFolderName, Properties.Resources.TXT_P2_INITIAL_001, false);
+        }
+
+        private void textBoxFolderPath_Enter(object sender, EventArgs e)
+        {
+            textBox_EnterCommon(textBoxFolderPath, Properties.Resources.TXT_P2_INITIAL_002, false);
+        }
+
+        private void textBoxFolderPath_Leave(object sender, EventArgs e)
+        {
+            textBox_LeaveCommon(textBoxFolderPath, Properties.Resources.TXT_P2_INITIAL_002, false);
+        }
+
+        /// <summary>
+        /// Focus in: a box showing its grey placeholder is emptied for input
+        /// </summary>
+        /// <param name="textBoxObj">Text box</param>
+        /// <param name="initialStr">Placeholder text</param>
+        /// <param name="passwordUse">true for a password box (masked once the placeholder is gone)</param>
+        private void textBox_EnterCommon(TextBox textBoxObj, string initialStr, bool passwordUse)
+        {
+            if (!textBoxObj.Text.Equals(initialStr))
+            {
+                return;
+            }
+            textBoxObj.Text = string.Empty;
+            textBoxObj.Font = new Font(Properties.Resources.FONT, 9f, FontStyle.Regular);
+            textBoxObj.ForeColor = Color.Black;
+            if (passwordUse)
+            {
+                textBoxObj.PasswordChar = '*';
+            }
+        }
+
+        /// <summary>
+        /// Focus out: an empty box shows its grey placeholder (unmasked)
+        /// </summary>
+        /// <param name="textBoxObj">Text box</param>
+        /// <param name="initialStr">Placeholder text</param>
+        /// <param name="passwordUse">true for a password box</param>
+        private void textBox_LeaveCommon(TextBox textBoxObj, string initialStr, bool passwordUse)
+        {
+            if (!string.IsNullOrEmpty(textBoxObj.Text) && !textBoxObj.Text.Equals(initialStr))
+            {
+                return;
+            }
+            textBoxObj.Text = initialStr;
+            textBoxObj.Font = new Font(Properties.Resources.FONT, 9f, FontStyle.Italic);
+            textBoxObj.ForeColor = Color.FromArgb(195, 195, 195);
+            if (passwordUse)
+            {
+                textBoxObj.PasswordChar = '\0';
+            }
+        }
+
+        /// <summary>
         /// 入力画面の共有フォルダパスより共有名チェックして
         /// 共有フォルダ参照ダイアログから「次へ」ボタン押下
         /// </summary>
@@ -499,6 +616,25 @@ namespace CreateFolder
             checkFolderSetting(createNewFolderRadioButton.Checked, textBoxFolderName.Text, textBoxFolderPath.Text, cmbP2Folder.Text);
 
             LOG.DebugFormat("{0}：end", MethodBase.GetCurrentMethod().DeclaringType.Name);
+        }
+
+        /// <summary>
+        /// Whether Windows accepts the name as a folder name: no invalid characters, no reserved
+        /// device name, no trailing dot or space
+        /// </summary>
+        /// <param name="name">Folder name</param>
+        /// <returns>true when the name can be used</returns>
+        private bool IsSafePath(string name)
+        {
+            // The Windows characters are listed here; Path.GetInvalidFileNameChars gives the local
+            // file system's own set.
+            if (name.IndexOfAny("\"<>|:*?\\/".ToCharArray()) >= 0 || name.Any(c => c < ' ')
+                || name.EndsWith(".") || name.EndsWith(" "))
+            {
+                return false;
+            }
+            return !System.Text.RegularExpressions.Regex.IsMatch(name, @"^(CON|PRN|AUX|NUL|COM[1-9]|LPT[1-9])(\..*)?$",
+                System.Text.RegularExpressions.RegexOptions.IgnoreCase);
         }
 
         private void checkFolderSetting(Boolean createNew, String folderNameSetting, String folderPathSetting, String existingFolder)
@@ -688,6 +824,37 @@ namespace CreateFolder
         }
 
         /// <summary>
+        /// Checks the password pair; rejects by throwing after showing the message
+        /// </summary>
+        /// <param name="password">Password</param>
+        /// <param name="passwordConfirm">Password (confirmation)</param>
+        /// <param name="textBoxName">Field name for the exception text</param>
+        private void passwordCheck(string password, string passwordConfirm, string textBoxName)
+        {
+            new PasswordCheck().checkPassword(password, passwordConfirm, textBoxName);
+        }
+
+        private void textBoxP4Pass_Enter(object sender, EventArgs e)
+        {
+            textBox_EnterCommon(textBoxP3Pass, Properties.Resources.TXT_P3_INITIAL_001, true);
+        }
+
+        private void textBoxP4Pass_Leave(object sender, EventArgs e)
+        {
+            textBox_LeaveCommon(textBoxP3Pass, Properties.Resources.TXT_P3_INITIAL_001, true);
+        }
+
+        private void textBox4PassConfirm_Enter(object sender, EventArgs e)
+        {
+            textBox_EnterCommon(textBoxP3PassConfirm, Properties.Resources.TXT_P3_INITIAL_002, true);
+        }
+
+        private void textBox4PassConfirm_Leave(object sender, EventArgs e)
+        {
+            textBox_LeaveCommon(textBoxP3PassConfirm, Properties.Resources.TXT_P3_INITIAL_002, true);
+        }
+
+        /// <summary>
         /// 出力先設定画面から「次へ」押下
         /// </summary>
         /// <param name="sender">押下ボタン</param>
@@ -769,6 +936,85 @@ namespace CreateFolder
                 LOG.DebugFormat("{0}：end", MethodBase.GetCurrentMethod().DeclaringType.Name);
             }
         }
+
+        /// <summary>
+        /// Takes the device chosen in the device list and checks that it answers; rejects by
+        /// throwing after showing the message
+        /// </summary>
+        /// <param name="machineSelect">Device list</param>
+        /// <param name="connectCheckLabel">"Connecting" label shown during the check</param>
+        /// <param name="connectLink">Help link shown when the device does not answer</param>
+        /// <param name="dhcpCaution">true when this PC's address comes from DHCP</param>
+        private void machineSelectCheck(MachineSelectControl machineSelect, Label connectCheckLabel, LinkLabel connectLink, bool dhcpCaution)
+        {
+            LOG.DebugFormat("{0}：start", MethodBase.GetCurrentMethod().Name);
+            string ipAddress = machineSelect.getIpAddress();
+            if (string.IsNullOrEmpty(ipAddress))
+            {
+                MessageBox.Show(Properties.Resources.MACHINE_NOT_SELECTED_ERROR_TEXT,
+                    Properties.Resources.MACHINE_SETTING_ERROR_CAPTION, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                throw new Exception("input error . machine not selected");
+            }
+
+            connectCheckLabel.Visible = true;
+            // Lets the label paint before the blocking check.
+            Application.DoEvents();
+            try
+            {
+                // communicateConfirm shows its own message when the device does not answer or is not supported.
+                COMMUNICATION_ERROR_CODE result = new MachineControl(machineLang).communicateConfirm(ipAddress);
+                if (result == COMMUNICATION_ERROR_CODE.ERROR || result == COMMUNICATION_ERROR_CODE.NOT_SUPPORT)
+                {
+                    connectLink.Visible = true;
+                    throw new Exception(string.Format("machine connect error . {0} {1}", ipAddress, result));
+                }
+            }
+            finally
+            {
+                connectCheckLabel.Visible = false;
+            }
+
+            mfpIpAddr = ipAddress;
+            displayedContents = machineSelect.GetDisplayedIPAddress();
+
+            if (dhcpCaution)
+            {
+                MessageBox.Show(string.Format("{0}\n{1}\n{2}\n{3}\n{4}",
+                    Properties.Resources.TEXT_P4_DHCP_CAUTION_TEXT_01, Properties.Resources.TEXT_P4_DHCP_CAUTION_TEXT_02,
+                    Properties.Resources.TEXT_P4_DHCP_CAUTION_TEXT_03, Properties.Resources.TEXT_P4_DHCP_CAUTION_TEXT_04,
+                    Properties.Resources.TEXT_P4_DHCP_CAUTION_TEXT_05),
+                    Properties.Resources.PROGRAM_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
+            LOG.DebugFormat("{0}：end {1} [{2}]", MethodBase.GetCurrentMethod().Name, mfpIpAddr, displayedContents);
+        }
+
+        private void textP4AddressName_Enter(object sender, EventArgs e)
+        {
+            textBox_EnterCommon(textP4Destination, Properties.Resources.TXT_P4_INITIAL_001, false);
+        }
+
+        private void textP4AddressName_Leave(object sender, EventArgs e)
+        {
+            textBox_LeaveCommon(textP4Destination, Properties.Resources.TXT_P4_INITIAL_001, false);
+        }
+
+        private void cmbP4FolderPass_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            LOG.DebugFormat("{0}：{1}", MethodBase.GetCurrentMethod().Name, cmbP4FolderPath.SelectedItem);
+        }
+
+        /// <summary>
+        /// 見出し設定押下イベント
+        /// </summary>
+        /// <param name="sender">送信元</param>
+        /// <param name="e">イベントデータ</param>
+        private void buttonHeadLine_Click(object sender, EventArgs e)
+        {
+            LOG.DebugFormat("{0}：start", MethodBase.GetCurrentMethod().Name);
+            fSettingHeadline.SetHeadLine(this);
+            LOG.DebugFormat("{0}：end", MethodBase.GetCurrentMethod().Name);
+        }
+
         /// <summary>
         /// 処理開始ボタンイベント
         /// </summary>
@@ -795,6 +1041,17 @@ namespace CreateFolder
                 this.Cursor = Cursors.Default;
                 LOG.DebugFormat("{0}：end", MethodBase.GetCurrentMethod().DeclaringType.Name);
             }
+        }
+
+        /// <summary>
+        /// Hidden execute button of the executing page; as a NextButton it runs the execution
+        /// step of the state machine itself, so nothing is done here.
+        /// </summary>
+        /// <param name="sender">送信元</param>
+        /// <param name="e">イベントデータ</param>
+        private void buttonP6Excecute_Click(object sender, EventArgs e)
+        {
+            LOG.DebugFormat("{0}：start", MethodBase.GetCurrentMethod().DeclaringType.Name);
         }
 
         private void btnP3Back_Click(object sender, EventArgs e)

@@ -174,6 +174,31 @@ namespace CreateFolder
             return ret;
         }
 
+        /// <summary>Result of the checks and steps of the destination registration</summary>
+        public enum ErrorCode
+        {
+            /// <summary>Success (the device answers over HTTPS)</summary>
+            NOERROR,
+            /// <summary>Error</summary>
+            ERROR,
+            /// <summary>Stopped by the user (registration number in use, revise chosen)</summary>
+            ABORT,
+            /// <summary>Could not connect to the device</summary>
+            CONNECTION_ERROR,
+            /// <summary>Device login refused</summary>
+            WIM_1EH3_MATCH_CERTIFICATION_FAILED,
+            /// <summary>No device address</summary>
+            ADRESS_EMPTY,
+            /// <summary>The device address is not an IPv4 address</summary>
+            ADRESS_FORMAT_ERROR,
+            /// <summary>No device answers at the address</summary>
+            MFP_NOT_FOUND,
+            /// <summary>The device is not supported</summary>
+            MFP_NOT_SUPPORTED,
+            /// <summary>Success, the device answers over HTTP only</summary>
+            NOERROR_HTTP_ONLY
+        }
+
         public async Task<ErrorCode> executeCreateFolderAddressBook()
         {
             LOG.DebugFormat("{0}：start", System.Reflection.MethodBase.GetCurrentMethod().DeclaringType.Name);
@@ -613,6 +638,64 @@ namespace CreateFolder
 
             return results;
         }
+        /// <summary>
+        /// Checks the registration number only (checkOnly) or registers the destination in the
+        /// device's address book, and keeps the number the device answers for the report.
+        /// </summary>
+        /// <param name="mc">Device connection, logged in by executeWimConnect</param>
+        /// <param name="setting">Destination settings</param>
+        /// <param name="reportLabel">Report label (errors are thrown to the caller, which writes the report)</param>
+        /// <param name="checkOnly">true: registration number check only</param>
+        /// <returns>ABORT when the number is in use and the user chose to revise it, otherwise NOERROR</returns>
+        private async Task<ErrorCode> executeAddressbook(MachineControl mc, SettingItemsSetupAddress setting, Label reportLabel, bool checkOnly)
+        {
+            LOG.DebugFormat("{0}：start", System.Reflection.MethodBase.GetCurrentMethod().Name);
+            string[] result = await mc.executeSetupAddress(setting, checkOnly);
+            if (result[0] == MachineControl.REGISTRATION_NUMBER_INUSE)
+            {
+                LOG.DebugFormat("{0}：registration number {1} in use", System.Reflection.MethodBase.GetCurrentMethod().Name, setting.registrationNo);
+                return ErrorCode.ABORT;
+            }
+            if (!checkOnly)
+            {
+                // The device answers with the registered entry, [['00004','name',...]]; its first
+                // field is the quoted registration number.
+                registrationNumber = result[0].TrimStart('[');
+                LOG.InfoFormat("{0}：registered No.{1}", System.Reflection.MethodBase.GetCurrentMethod().Name, registrationNumber);
+            }
+            LOG.DebugFormat("{0}：end", System.Reflection.MethodBase.GetCurrentMethod().Name);
+            return ErrorCode.NOERROR;
+        }
+
+        /// <summary>
+        /// Checks the device address and whether a supported device answers there
+        /// </summary>
+        /// <param name="ip">Device IP address</param>
+        /// <returns>ADRESS_EMPTY, ADRESS_FORMAT_ERROR, MFP_NOT_FOUND, MFP_NOT_SUPPORTED, NOERROR_HTTP_ONLY or NOERROR (HTTPS)</returns>
+        private ErrorCode IsConnectMFP(string ip)
+        {
+            if (string.IsNullOrEmpty(ip))
+            {
+                return ErrorCode.ADRESS_EMPTY;
+            }
+            System.Net.IPAddress address;
+            if (ip.Split('.').Length != 4 || !System.Net.IPAddress.TryParse(ip, out address))
+            {
+                return ErrorCode.ADRESS_FORMAT_ERROR;
+            }
+            switch (new MachineControl(machineLang).communicateConfirm(ip))
+            {
+                case COMMUNICATION_ERROR_CODE.ERROR:
+                    return ErrorCode.MFP_NOT_FOUND;
+                case COMMUNICATION_ERROR_CODE.NOT_SUPPORT:
+                    return ErrorCode.MFP_NOT_SUPPORTED;
+                case COMMUNICATION_ERROR_CODE.HTTP_ONLY:
+                    return ErrorCode.NOERROR_HTTP_ONLY;
+                default:
+                    return ErrorCode.NOERROR;
+            }
+        }
+
         /// <summary>入力チェック 及び 宛先情報の作成を行う</summary>
         /// <param name="mfpIpAddrText">機種のIPアドレス</param>
         /// <param name="reportLabel">エラー内容を表示するラベル</param>

@@ -22,6 +22,21 @@ namespace CreateFolder
 	/// </summary>
 	public partial class FormWizard : System.Windows.Forms.Form
 	{
+		private static readonly ILog LOG = LogManager.GetLogger(System.Reflection.MethodBase.GetCurrentMethod().DeclaringType);
+
+		/// <summary>
+		/// Language segment of the device's web page paths (web/guest/{lang}/...), taken from the UI
+		/// culture: "ja" for Japanese, otherwise "en".
+		/// </summary>
+		public static string machineLang = Thread.CurrentThread.CurrentUICulture.TwoLetterISOLanguageName == "ja" ? "ja" : "en";
+
+		/// <summary>Devices found by the SNMP search, as shown in the device lists</summary>
+		private static List<string> machineInfoList = new List<string>();
+		/// <summary>SNMP answers: agent endpoint ("address:port") → device description</summary>
+		private static Hashtable mfpTable = new Hashtable();
+		/// <summary>Broadcast address of the local subnet the SNMP search is sent to</summary>
+		private static string localBroadCasetAddr = string.Empty;
+
 		private Hashtable folderTable = new Hashtable();
 
 		private string fqdnname = string.Empty;
@@ -509,6 +524,118 @@ namespace CreateFolder
 			Activate();
 		}
 
+		/// <summary>
+		/// Detail menu: shows the main dialog with the folder path, the accounts, the shares and
+		/// the accounts that can reach the chosen share.
+		/// </summary>
+		/// <param name="sender"></param>
+		/// <param name="e"></param>
+		private void ToolStripMenuManual_Click(object sender, EventArgs e)
+		{
+			LOG.DebugFormat("{0}：start", System.Reflection.MethodBase.GetCurrentMethod().Name);
+			CreateFolderUtil.ShowDialog(fMain, this);
+			LOG.DebugFormat("{0}：end", System.Reflection.MethodBase.GetCurrentMethod().Name);
+		}
+
+		/// <summary>
+		/// Change menu: opens the address book editor for the devices found so far.
+		/// </summary>
+		/// <param name="sender"></param>
+		/// <param name="e"></param>
+		private void AddressBookChangeMenuItem_Click(object sender, EventArgs e)
+		{
+			LOG.DebugFormat("{0}：start", System.Reflection.MethodBase.GetCurrentMethod().Name);
+			using (FormAddressBookEdit fAddressBookEdit = new FormAddressBookEdit(fMain.getIPAddress(), machineLang))
+			{
+				fAddressBookEdit.initialize();
+				fAddressBookEdit.setMachineList(machineInfoList);
+				CreateFolderUtil.ShowDialog(fAddressBookEdit, this);
+			}
+			LOG.DebugFormat("{0}：end", System.Reflection.MethodBase.GetCurrentMethod().Name);
+		}
+
+		/// <summary>
+		/// Security menu: opens the security settings (SMB port allow/block).
+		/// </summary>
+		/// <param name="sender"></param>
+		/// <param name="e"></param>
+		private void ToolStripMenuSecurity_Click(object sender, EventArgs e)
+		{
+			LOG.DebugFormat("{0}：start", System.Reflection.MethodBase.GetCurrentMethod().Name);
+			using (FormSetup fSetup = new FormSetup())
+			{
+				fSetup.ShowDialog(this);
+			}
+			LOG.DebugFormat("{0}：end", System.Reflection.MethodBase.GetCurrentMethod().Name);
+		}
+
+		/// <summary>
+		/// Machine information menu: shows the device information form for the devices found so far.
+		/// </summary>
+		/// <param name="sender"></param>
+		/// <param name="e"></param>
+		private void ToolStripMenuMachineInfo_Click(object sender, EventArgs e)
+		{
+			LOG.DebugFormat("{0}：start", System.Reflection.MethodBase.GetCurrentMethod().Name);
+			fGetMFPInfo.setMachineList(machineInfoList);
+			fGetMFPInfo.ShowDialog(this);
+			LOG.DebugFormat("{0}：end", System.Reflection.MethodBase.GetCurrentMethod().Name);
+		}
+
+		/// <summary>
+		/// Computer information menu: shows this PC's information.
+		/// </summary>
+		/// <param name="sender"></param>
+		/// <param name="e"></param>
+		private void ToolStripMenuPCInfo_Click(object sender, EventArgs e)
+		{
+			LOG.DebugFormat("{0}：start", System.Reflection.MethodBase.GetCurrentMethod().Name);
+			CreateFolderUtil.ShowDialog(FormPCInfo.GetFormPCInfo(), this);
+			LOG.DebugFormat("{0}：end", System.Reflection.MethodBase.GetCurrentMethod().Name);
+		}
+
+		/// <summary>
+		/// Version menu: shows the program's version.
+		/// </summary>
+		/// <param name="sender"></param>
+		/// <param name="e"></param>
+		private void ToolStripMenuVersion_Click(object sender, EventArgs e)
+		{
+			MessageBox.Show(String.Format("{0} {1}", Resources.VERSION, System.Reflection.Assembly.GetExecutingAssembly().GetName().Version),
+				Resources.FORM_VERSION_CAPTION, MessageBoxButtons.OK, MessageBoxIcon.Information);
+		}
+
+		/// <summary>
+		/// Cannot-connect link: shows how to register the destination from the device's
+		/// operation panel.
+		/// </summary>
+		/// <param name="sender"></param>
+		/// <param name="e"></param>
+		private void linkLabelConnect_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+		{
+			MessageBox.Show(Resources.FORM_MAIN_DIRECT_REGIST_PROCEDURE_MESSAGE, Resources.FORM_HELP_CAPTION, MessageBoxButtons.OK, MessageBoxIcon.Information);
+		}
+
+		/// <summary>
+		/// Folder send procedure link: shows how to send a scan to the registered folder.
+		/// </summary>
+		/// <param name="sender"></param>
+		/// <param name="e"></param>
+		private void linkLabel1_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+		{
+			MessageBox.Show(Resources.ASK_TO_CONFIRM_DEVICE_SIDE_SCREEN, Resources.FORM_HELP_CAPTION, MessageBoxButtons.OK, MessageBoxIcon.Information);
+		}
+
+		/// <summary>
+		/// Direct registration procedure link: shows how to register the destination on the device directly.
+		/// </summary>
+		/// <param name="sender"></param>
+		/// <param name="e"></param>
+		private void linkLabelP7Help_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+		{
+			MessageBox.Show(Resources.FORM_MAIN_DIRECT_REGIST_PROCEDURE_MESSAGE, Resources.FORM_HELP_CAPTION, MessageBoxButtons.OK, MessageBoxIcon.Information);
+		}
+
 		public void panelChange(StateMachine.StateType now, StateMachine.StateType next)
 		{
 			LOG.DebugFormat("{0}：start", System.Reflection.MethodBase.GetCurrentMethod().Name);
@@ -637,7 +764,7 @@ namespace CreateFolder
 		private void setAdrBookListCtrl()
 		{
 			// アドレス帳取得のために未接続にしておく。
-			MachineControl machineCtrl = new MachineControl(machineLang);
+			machineCtrl = new MachineControl(machineLang);
 
 			// The buttons, list view and labels must all be assigned before initialize(), which
 			// works with these controls.

@@ -232,7 +232,12 @@ namespace DeviceStandIn
                     }
                     else if (value.Length == 0 && (column.Id == "READNAME_LH" || column.Id == "FOLDER_LH"))
                     {
-                        value = "---";
+                        value = " ---";
+                    }
+                    else if (column.Id == "FOLDER_LH")
+                    {
+                        // The list cells carry the path escaped as in the page's scripts.
+                        value = value.Replace("\\", "\\\\");
                     }
                     body.Append("<td>").Append(Escape(value)).Append("</td>");
                 }
