@@ -20,4 +20,5 @@ export DEVICE_STANDIN_CMD="mono $PWD/stubs/DeviceStandIn/bin/Debug/net48/DeviceS
 if [ "${1:-}" = build ]; then exit 0; fi
 
 runner="$(dotnet nuget locals global-packages --list | sed 's/^global-packages: *//')/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
-stubs/runenv.sh mono "$runner" tests/CreateFolder.Tests/bin/Debug/net48/CreateFolder.Tests.dll -noshadow -parallel none
+# The watchdog ends a run that hangs (Mono's crash reporter can hang after a native crash).
+stubs/runenv.sh timeout -k 30 900 mono "$runner" tests/CreateFolder.Tests/bin/Debug/net48/CreateFolder.Tests.dll -noshadow -parallel none

@@ -306,8 +306,8 @@ namespace CreateFolder
             {
                 // Turning the option on shows the grey placeholder in each empty box. Turning it
                 // off clears both boxes so no typed password stays behind.
-                this.textBox_LeaveCommon(this.password, Properties.Resources.TXT_P3_INITIAL_001, true);
-                this.textBox_LeaveCommon(this.passwordConfirm, Properties.Resources.TXT_P3_INITIAL_002, true);
+                textBox_LeaveCommon(this.password, Properties.Resources.TXT_P3_INITIAL_001, true);
+                textBox_LeaveCommon(this.passwordConfirm, Properties.Resources.TXT_P3_INITIAL_002, true);
             }
             else
             {
@@ -526,7 +526,7 @@ namespace CreateFolder
         /// <param name="e">イベント引数の格納</param>
         private void password_Leave(object sender, EventArgs e)
         {
-            this.textBox_LeaveCommon(this.password, Properties.Resources.TXT_P3_INITIAL_001, true);
+            textBox_LeaveCommon(this.password, Properties.Resources.TXT_P3_INITIAL_001, true);
         }
 
         /// <summary>
@@ -536,7 +536,7 @@ namespace CreateFolder
         /// <param name="e">イベント引数の格納</param>
         private void password_Enter(object sender, EventArgs e)
         {
-            this.textBox_EnterCommon(this.password, Properties.Resources.TXT_P3_INITIAL_001, true);
+            textBox_EnterCommon(this.password, Properties.Resources.TXT_P3_INITIAL_001, true);
         }
 
         /// <summary>
@@ -546,7 +546,7 @@ namespace CreateFolder
         /// <param name="e">イベント引数の格納</param>
         private void passwordConfirm_Leave(object sender, EventArgs e)
         {
-            this.textBox_LeaveCommon(this.passwordConfirm, Properties.Resources.TXT_P3_INITIAL_002, true);
+            textBox_LeaveCommon(this.passwordConfirm, Properties.Resources.TXT_P3_INITIAL_002, true);
         }
 
         /// <summary>
@@ -556,7 +556,7 @@ namespace CreateFolder
         /// <param name="e">イベント引数の格納</param>
         private void passwordConfirm_Enter(object sender, EventArgs e)
         {
-            this.textBox_EnterCommon(this.passwordConfirm, Properties.Resources.TXT_P3_INITIAL_002, true);
+            textBox_EnterCommon(this.passwordConfirm, Properties.Resources.TXT_P3_INITIAL_002, true);
         }
 
         /// <summary>
@@ -565,7 +565,7 @@ namespace CreateFolder
         /// <param name="textBoxObj"></param>
         /// <param name="initialStr"></param>
         /// <param name="passwordUse"></param>
-        private void textBox_LeaveCommon(System.Windows.Forms.TextBox textBoxObj, string initialStr, bool passwordUse)
+        internal static void textBox_LeaveCommon(System.Windows.Forms.TextBox textBoxObj, string initialStr, bool passwordUse)
         {
             // A box keeps real input; only an empty box or one already showing the placeholder is
             // reset.
@@ -592,7 +592,7 @@ namespace CreateFolder
         /// <param name="textBoxObj"></param>
         /// <param name="initialStr"></param>
         /// <param name="passwordUse"></param>
-        private void textBox_EnterCommon(System.Windows.Forms.TextBox textBoxObj, string initialStr, bool passwordUse)
+        internal static void textBox_EnterCommon(System.Windows.Forms.TextBox textBoxObj, string initialStr, bool passwordUse)
         {
             // Focus clears the box only when it shows the placeholder, so typed text is never
             // lost.

@@ -543,64 +543,22 @@ namespace CreateFolder
 
         private void textBoxFolderName_Enter(object sender, EventArgs e)
         {
-            textBox_EnterCommon(textBoxFolderName, Properties.Resources.TXT_P2_INITIAL_001, false);
+            FormAddressBookSetting.textBox_EnterCommon(textBoxFolderName, Properties.Resources.TXT_P2_INITIAL_001, false);
         }
 
         private void textBoxFolderName_Leave(object sender, EventArgs e)
         {
-            textBox_LeaveCommon(textBoxFolderName, Properties.Resources.TXT_P2_INITIAL_001, false);
+            FormAddressBookSetting.textBox_LeaveCommon(textBoxFolderName, Properties.Resources.TXT_P2_INITIAL_001, false);
         }
 
         private void textBoxFolderPath_Enter(object sender, EventArgs e)
         {
-            textBox_EnterCommon(textBoxFolderPath, Properties.Resources.TXT_P2_INITIAL_002, false);
+            FormAddressBookSetting.textBox_EnterCommon(textBoxFolderPath, Properties.Resources.TXT_P2_INITIAL_002, false);
         }
 
         private void textBoxFolderPath_Leave(object sender, EventArgs e)
         {
-            textBox_LeaveCommon(textBoxFolderPath, Properties.Resources.TXT_P2_INITIAL_002, false);
-        }
-
-        /// <summary>
-        /// Focus in: a box showing its grey placeholder is emptied for input
-        /// </summary>
-        /// <param name="textBoxObj">Text box</param>
-        /// <param name="initialStr">Placeholder text</param>
-        /// <param name="passwordUse">true for a password box (masked once the placeholder is gone)</param>
-        private void textBox_EnterCommon(TextBox textBoxObj, string initialStr, bool passwordUse)
-        {
-            if (!textBoxObj.Text.Equals(initialStr))
-            {
-                return;
-            }
-            textBoxObj.Text = string.Empty;
-            textBoxObj.Font = new Font(Properties.Resources.FONT, 9f, FontStyle.Regular);
-            textBoxObj.ForeColor = Color.Black;
-            if (passwordUse)
-            {
-                textBoxObj.PasswordChar = '*';
-            }
-        }
-
-        /// <summary>
-        /// Focus out: an empty box shows its grey placeholder (unmasked)
-        /// </summary>
-        /// <param name="textBoxObj">Text box</param>
-        /// <param name="initialStr">Placeholder text</param>
-        /// <param name="passwordUse">true for a password box</param>
-        private void textBox_LeaveCommon(TextBox textBoxObj, string initialStr, bool passwordUse)
-        {
-            if (!string.IsNullOrEmpty(textBoxObj.Text) && !textBoxObj.Text.Equals(initialStr))
-            {
-                return;
-            }
-            textBoxObj.Text = initialStr;
-            textBoxObj.Font = new Font(Properties.Resources.FONT, 9f, FontStyle.Italic);
-            textBoxObj.ForeColor = Color.FromArgb(195, 195, 195);
-            if (passwordUse)
-            {
-                textBoxObj.PasswordChar = '\0';
-            }
+            FormAddressBookSetting.textBox_LeaveCommon(textBoxFolderPath, Properties.Resources.TXT_P2_INITIAL_002, false);
         }
 
         /// <summary>
@@ -836,22 +794,22 @@ namespace CreateFolder
 
         private void textBoxP4Pass_Enter(object sender, EventArgs e)
         {
-            textBox_EnterCommon(textBoxP3Pass, Properties.Resources.TXT_P3_INITIAL_001, true);
+            FormAddressBookSetting.textBox_EnterCommon(textBoxP3Pass, Properties.Resources.TXT_P3_INITIAL_001, true);
         }
 
         private void textBoxP4Pass_Leave(object sender, EventArgs e)
         {
-            textBox_LeaveCommon(textBoxP3Pass, Properties.Resources.TXT_P3_INITIAL_001, true);
+            FormAddressBookSetting.textBox_LeaveCommon(textBoxP3Pass, Properties.Resources.TXT_P3_INITIAL_001, true);
         }
 
         private void textBox4PassConfirm_Enter(object sender, EventArgs e)
         {
-            textBox_EnterCommon(textBoxP3PassConfirm, Properties.Resources.TXT_P3_INITIAL_002, true);
+            FormAddressBookSetting.textBox_EnterCommon(textBoxP3PassConfirm, Properties.Resources.TXT_P3_INITIAL_002, true);
         }
 
         private void textBox4PassConfirm_Leave(object sender, EventArgs e)
         {
-            textBox_LeaveCommon(textBoxP3PassConfirm, Properties.Resources.TXT_P3_INITIAL_002, true);
+            FormAddressBookSetting.textBox_LeaveCommon(textBoxP3PassConfirm, Properties.Resources.TXT_P3_INITIAL_002, true);
         }
 
         /// <summary>
@@ -990,12 +948,12 @@ namespace CreateFolder
 
         private void textP4AddressName_Enter(object sender, EventArgs e)
         {
-            textBox_EnterCommon(textP4Destination, Properties.Resources.TXT_P4_INITIAL_001, false);
+            FormAddressBookSetting.textBox_EnterCommon(textP4Destination, Properties.Resources.TXT_P4_INITIAL_001, false);
         }
 
         private void textP4AddressName_Leave(object sender, EventArgs e)
         {
-            textBox_LeaveCommon(textP4Destination, Properties.Resources.TXT_P4_INITIAL_001, false);
+            FormAddressBookSetting.textBox_LeaveCommon(textP4Destination, Properties.Resources.TXT_P4_INITIAL_001, false);
         }
 
         private void cmbP4FolderPass_SelectedIndexChanged(object sender, EventArgs e)

@@ -582,42 +582,42 @@ namespace CreateFolder
 
         private void textBoxTRP6FolderName_Enter(object sender, EventArgs e)
         {
-            textBox_EnterCommon(textBoxTRP6FolderName, Resources.TXT_P2_INITIAL_001, false);
+            FormAddressBookSetting.textBox_EnterCommon(textBoxTRP6FolderName, Resources.TXT_P2_INITIAL_001, false);
         }
 
         private void textBoxTRP6FolderName_Leave(object sender, EventArgs e)
         {
-            textBox_LeaveCommon(textBoxTRP6FolderName, Resources.TXT_P2_INITIAL_001, false);
+            FormAddressBookSetting.textBox_LeaveCommon(textBoxTRP6FolderName, Resources.TXT_P2_INITIAL_001, false);
         }
 
         private void textBoxTRP6FolderPath_Enter(object sender, EventArgs e)
         {
-            textBox_EnterCommon(textBoxTRP6FolderPath, Resources.TXT_P2_INITIAL_002, false);
+            FormAddressBookSetting.textBox_EnterCommon(textBoxTRP6FolderPath, Resources.TXT_P2_INITIAL_002, false);
         }
 
         private void textBoxTRP6FolderPath_Leave(object sender, EventArgs e)
         {
-            textBox_LeaveCommon(textBoxTRP6FolderPath, Resources.TXT_P2_INITIAL_002, false);
+            FormAddressBookSetting.textBox_LeaveCommon(textBoxTRP6FolderPath, Resources.TXT_P2_INITIAL_002, false);
         }
 
         private void textBoxTRP6Pass_Enter(object sender, EventArgs e)
         {
-            textBox_EnterCommon(textBoxTRP7Pass, Resources.TXT_P3_INITIAL_001, true);
+            FormAddressBookSetting.textBox_EnterCommon(textBoxTRP7Pass, Resources.TXT_P3_INITIAL_001, true);
         }
 
         private void textBoxTRP6Pass_Leave(object sender, EventArgs e)
         {
-            textBox_LeaveCommon(textBoxTRP7Pass, Resources.TXT_P3_INITIAL_001, true);
+            FormAddressBookSetting.textBox_LeaveCommon(textBoxTRP7Pass, Resources.TXT_P3_INITIAL_001, true);
         }
 
         private void textBoxTRP6PassConfirm_Enter(object sender, EventArgs e)
         {
-            textBox_EnterCommon(textBoxTRP7PassConfirm, Resources.TXT_P3_INITIAL_002, true);
+            FormAddressBookSetting.textBox_EnterCommon(textBoxTRP7PassConfirm, Resources.TXT_P3_INITIAL_002, true);
         }
 
         private void textBoxTRP6PassConfirm_Leave(object sender, EventArgs e)
         {
-            textBox_LeaveCommon(textBoxTRP7PassConfirm, Resources.TXT_P3_INITIAL_002, true);
+            FormAddressBookSetting.textBox_LeaveCommon(textBoxTRP7PassConfirm, Resources.TXT_P3_INITIAL_002, true);
         }
 
         /// <summary>
@@ -682,12 +682,12 @@ namespace CreateFolder
 
         private void textTRP8Destination_Enter(object sender, EventArgs e)
         {
-            textBox_EnterCommon(textTRP8Destination, Resources.TXT_P4_INITIAL_001, false);
+            FormAddressBookSetting.textBox_EnterCommon(textTRP8Destination, Resources.TXT_P4_INITIAL_001, false);
         }
 
         private void textTRP8Destination_Leave(object sender, EventArgs e)
         {
-            textBox_LeaveCommon(textTRP8Destination, Resources.TXT_P4_INITIAL_001, false);
+            FormAddressBookSetting.textBox_LeaveCommon(textTRP8Destination, Resources.TXT_P4_INITIAL_001, false);
         }
 
         /// <summary>

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.Linq;
-using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using CreateFolder.Properties;
@@ -16,27 +14,15 @@ namespace CreateFolder.Tests
     /// </summary>
     public class AddressBookListTests
     {
-        private static string Env(string name)
-        {
-            string value = Environment.GetEnvironmentVariable(name);
-            if (string.IsNullOrEmpty(value))
-            {
-                throw new InvalidOperationException(name + " is not set: run the tests inside stubs/runenv.sh");
-            }
-            return value;
-        }
-
         /// <summary>
-        /// Builds the list's controls on a form and runs <paramref name="steps"/> in its message
-        /// loop; each dialog opened meanwhile is recorded by caption and answered with its first button (Yes or OK).
+        /// Builds the list's controls on a form and runs <paramref name="steps"/> on them; each dialog
+        /// shown meanwhile is recorded by caption and answered with its first button (Yes or OK).
         /// </summary>
         private static List<string> RunList(Func<AddressBookListControl, ListView, ComboBox, TextBox, Label, Task> steps)
         {
             var captions = new List<string>();
-            Exception error = null;
-            var thread = new Thread(() =>
+            Ui.Run(async () =>
             {
-                SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
                 var form = new Form();
                 var list = new ListView { View = View.Details, OwnerDraw = true, FullRowSelect = true, MultiSelect = false, Width = 480 };
                 var way = new ComboBox();
@@ -51,44 +37,19 @@ namespace CreateFolder.Tests
                     ButtonBreak = buttons[0], ButtonResume = buttons[1], ButtonNext = buttons[2], ButtonPrevious = buttons[3],
                     ButtonSearch = buttons[4], ButtonToBottom = buttons[5], ButtonToTop = buttons[6],
                     ComboBoxSelectWay = way, DisplayedPage = page, ListViewAddressList = list, ProgressText = progress, TextBoxSearch = word,
-                    MFP_SelectedAddress = Env("DEVICE_ADDRESS"),
+                    MFP_SelectedAddress = Ui.Device,
                 };
                 list.DrawColumnHeader += (s, e) => control.listViewAddressList_DrawColumnHeader(e);
                 list.DrawItem += (s, e) => control.listViewAddressList_DrawItem(e);
-                var timer = new System.Windows.Forms.Timer { Interval = 200 };
-                timer.Tick += (s, e) =>
-                {
-                    // Only the dialogs of this thread: other tests may have dialogs open meanwhile.
-                    foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && !f.InvokeRequired).ToList())
-                    {
-                        captions.Add(dialog.Text);
-                        // A message box's first button is Yes, or OK when it only informs.
-                        dialog.Controls.OfType<Button>().First().PerformClick();
-                    }
-                };
-                form.Shown += async (s, e) =>
-                {
-                    timer.Start();
-                    try
-                    {
-                        control.initialize();
-                        await steps(control, list, way, word, progress);
-                    }
-                    catch (Exception ex)
-                    {
-                        error = ex;
-                    }
-                    form.Close();
-                };
-                Application.Run(form);
-            });
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            Assert.True(thread.Join(TimeSpan.FromMinutes(2)), "the list did not finish");
-            if (error != null)
+                form.Show();
+                control.initialize();
+                await steps(control, list, way, word, progress);
+            }, dialog =>
             {
-                throw new Exception("list steps failed", error);
-            }
+                captions.Add(dialog.Text);
+                // A message box's first button is Yes, or OK when it only informs.
+                dialog.Controls.OfType<Button>().First().PerformClick();
+            });
             return captions;
         }
 
@@ -96,12 +57,7 @@ namespace CreateFolder.Tests
         private static async Task Search(AddressBookListControl control, Label progress)
         {
             control.buttonSearch_Click();
-            var watch = Stopwatch.StartNew();
-            while (!progress.Text.EndsWith(Resources.ADDRESSBOOK_ITEM_UNIT))
-            {
-                Assert.True(watch.Elapsed < TimeSpan.FromMinutes(1), "search did not end: " + progress.Text);
-                await Task.Delay(100);
-            }
+            await Ui.Until(() => progress.Text.EndsWith(Resources.ADDRESSBOOK_ITEM_UNIT), "search did not end");
         }
 
         private static List<string> Names(ListView list)
@@ -128,7 +84,7 @@ namespace CreateFolder.Tests
                 found = Names(list);
 
                 list.Items[0].Selected = true;
-                entry = await control.GetAddressBookInfo(Env("DEVICE_ADDRESS"),
+                entry = await control.GetAddressBookInfo(Ui.Device,
                     control.getSelectedItem(AddressBookListControl.COLUMN.REGISTRATION_NO), COMMUNICATION_ERROR_CODE.HTTP_ONLY);
             });
 
@@ -136,7 +92,7 @@ namespace CreateFolder.Tests
             Assert.Subset(new HashSet<string>(all), new HashSet<string> { "Scan", "Sales", "Office" });
             Assert.Equal(new[] { "Sales" }, found);
             Assert.Equal("Sales", entry[AddressBookListControl.ADDRESSBOOK_LIST_ITEM.ENTRY_NAME]);
-            Assert.Equal(@"\\" + Env("PC_ADDRESS") + @"\missing", entry[AddressBookListControl.ADDRESSBOOK_LIST_ITEM.FOLDER_PATH_NAME]);
+            Assert.Equal(@"\\" + Ui.Env("PC_ADDRESS") + @"\missing", entry[AddressBookListControl.ADDRESSBOOK_LIST_ITEM.FOLDER_PATH_NAME]);
         }
     }
 }

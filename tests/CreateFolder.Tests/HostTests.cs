@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -35,16 +36,42 @@ namespace CreateFolder.Tests
             return new ShareFolderManager.ShareUser { AccountName = account, ShareMode = mode, AceType = AceType.AccessAllowed };
         }
 
+        /// <summary>
+        /// Lists the shares and the users offered for share <paramref name="name"/>, as the folder
+        /// page does; <paramref name="meanwhile"/> runs after the share is chosen.
+        /// </summary>
+        private static Tuple<FolderSetting, List<string>> UsersOffered(string name, Action meanwhile = null)
+        {
+            FolderSetting fs = new FolderSetting();
+            List<string> users = null;
+            Ui.Call(() =>
+            {
+                fs.setSharedFolderListTable();
+                ComboBox folders = new ComboBox();
+                fs.setComboBoxFolderList(folders, name);
+                meanwhile?.Invoke();
+                ComboBox pcUsers = new ComboBox();
+                fs.setComboBoxPCUserList(folders, pcUsers);
+                users = pcUsers.Items.Cast<string>().ToList();
+            });
+            return Tuple.Create(fs, users);
+        }
+
         [Fact]
         public void LoginUserIsSelectedAmongTheLocalAccounts()
         {
             string login = WmiManager.GetUserName();
             Assert.Equal(Environment.MachineName.ToUpperInvariant() + @"\" + Environment.UserName, login);
 
-            ComboBox users = new ComboBox();
-            new FolderSetting().setComboBoxUserList(users);
+            object selected = null;
+            Ui.Call(() =>
+            {
+                ComboBox users = new ComboBox();
+                new FolderSetting().setComboBoxUserList(users);
+                selected = users.SelectedItem;
+            });
             // The list's own entry is selected, not the process account appended after it.
-            Assert.Equal(login, users.SelectedItem);
+            Assert.Equal(login, selected);
         }
 
         [Fact]
@@ -54,7 +81,8 @@ namespace CreateFolder.Tests
             string name = NewShare(path);
 
             FolderSetting fs = new FolderSetting();
-            fs.setSharedFolderListTable();
+            // On the UI thread: the folder list shows a message box when it fails.
+            Ui.Call(fs.setSharedFolderListTable);
             Assert.Equal(path, fs.getSharedFolderPath(name));
             Assert.Equal(ShareFolderManager.ErrorCode.DUPLICATE_SHARE,
                 ShareFolderManager.shareFolderAdd(NewFolder(), name.ToLowerInvariant(), "", new ShareFolderManager.ShareUser[0]));
@@ -83,14 +111,7 @@ namespace CreateFolder.Tests
             ShareFolderManager.AddUsersAndPermissions(path, Environment.MachineName + @"\scanner", FileSystemRights.FullControl, AccessControlType.Allow);
             ShareFolderManager.ChangeStatus(name, new[] { User(login, ShareFolderManager.ShareMode.SHARE_CHANGE) });
 
-            FolderSetting fs = new FolderSetting();
-            fs.setSharedFolderListTable();
-            ComboBox folders = new ComboBox();
-            fs.setComboBoxFolderList(folders, name);
-            ComboBox pcUsers = new ComboBox();
-            fs.setComboBoxPCUserList(folders, pcUsers);
-
-            Assert.Equal(new[] { login }, pcUsers.Items.Cast<string>());
+            Assert.Equal(new[] { login }, UsersOffered(name).Item2);
         }
 
         [Fact]
@@ -98,13 +119,7 @@ namespace CreateFolder.Tests
         {
             string path = NewFolder();
             string name = NewShare(path);
-            FolderSetting fs = new FolderSetting();
-            fs.setSharedFolderListTable();
-            ComboBox folders = new ComboBox();
-            fs.setComboBoxFolderList(folders, name);
-            Directory.Delete(path);
-
-            fs.setComboBoxPCUserList(folders, new ComboBox());
+            FolderSetting fs = UsersOffered(name, () => Directory.Delete(path)).Item1;
 
             Assert.Equal("", fs.getSharedFolderPath(name));
         }
