@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Security.AccessControl;
 using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using System.Windows.Forms;
@@ -13,8 +15,8 @@ using Xunit;
 namespace CreateFolder.Tests
 {
     /// <summary>
-    /// The menu jobs of FormWizard (Change, Security, Machine information) through the menu and
-    /// the forms it opens, inside the run environment (stubs/runenv.sh with the device stand-in).
+    /// The menu jobs of FormWizard (Detail, Change, Security, Machine and Computer information,
+    /// Version) and its help links through the menu and the forms it opens, inside the run environment (stubs/runenv.sh with the device stand-in).
     /// </summary>
     public class MenuJobTests
     {
@@ -144,6 +146,95 @@ namespace CreateFolder.Tests
 
             Assert.Matches("(?m)^" + Regex.Escape(Resources.TXT_MACHINE_INFO_02_13) + " : .*FX 4200", shown);
             Assert.Contains(Resources.TXT_MACHINE_INFO_03_13 + " : " + Ui.Device + "\n", shown);
+        }
+
+        [Fact]
+        public void DetailShowsTheFolderPathAndTheAccountsOfTheChosenShare()
+        {
+            string login = WmiManager.GetUserName();
+            string stamp = DateTime.Now.ToString("HHmmssfff"), without = "Non" + stamp, with = "Det" + stamp;
+            foreach (string share in new[] { without, with })
+            {
+                string folder = Directory.CreateDirectory(Path.Combine(Ui.Env("CREATEFOLDER_STANDIN_STATE"), "folders", share)).FullName;
+                var users = new ShareFolderManager.ShareUser[0];
+                if (share == with)
+                {
+                    ShareFolderManager.AddUsersAndPermissions(folder, login, FileSystemRights.FullControl, AccessControlType.Allow);
+                    users = new[] { new ShareFolderManager.ShareUser { AccountName = login, ShareMode = ShareFolderManager.ShareMode.SHARE_CHANGE, AceType = AceType.AccessAllowed } };
+                }
+                Assert.Equal(ShareFolderManager.ErrorCode.SUCCESS, ShareFolderManager.shareFolderAdd(folder, share, "", users));
+            }
+
+            string path = null;
+            object[] accounts = null;
+            var shareAccounts = new List<object[]>();
+            Ui.Wizard(async wizard =>
+            {
+                Menu(wizard, "ToolStripMenuItemDetail_D");
+                FormMain detail = await Shown<FormMain>();
+                path = Ui.Find<TextBox>(detail, "textBoxFolderPath").Text;
+                accounts = Ui.Find<ComboBox>(detail, "comboBoxUser").Items.Cast<object>().ToArray();
+                foreach (string share in new[] { without, with })
+                {
+                    Ui.Find<ComboBox>(detail, "comboBoxFolder").SelectedItem = share;
+                    shareAccounts.Add(Ui.Find<ComboBox>(detail, "comboBoxPCUser").Items.Cast<object>().ToArray());
+                }
+                Ui.Click(detail, "buttonClose");
+                await Ui.Until(() => !detail.Visible);
+            });
+
+            Assert.Contains(CreateFolderUtil.getDesktopDirectory(), path);
+            Assert.Contains(login, accounts);
+            Assert.Equal(new[] { new object[0], new object[] { login } }, shareAccounts);
+        }
+
+        [Fact]
+        public void ComputerInformationShowsThisPC()
+        {
+            string shown = null;
+            bool open = false;
+            Ui.Wizard(async wizard =>
+            {
+                Menu(wizard, "ToolStripMenuItemComputer");
+                FormPCInfo info = await Shown<FormPCInfo>();
+                shown = Ui.Find<RichTextBox>(info, "richTextBoxPCInfo").Text;
+                open = new FormSetup().getPortState(NET_FW_RULE_DIRECTION_.NET_FW_RULE_DIR_IN, 445, NET_FW_IP_PROTOCOL_.NET_FW_IP_PROTOCOL_TCP);
+                Ui.Click(info, "buttonClose");
+                await Ui.Until(() => !info.Visible);
+            });
+
+            Assert.Matches("(?mi)^" + Regex.Escape(Resources.TXT_PC_INFO_01) + "\\t+ : " + Regex.Escape(Environment.MachineName) + "$", shown);
+            Assert.Matches("(?m)^" + Regex.Escape(Resources.TXT_MACHINE_INFO_03_13) + " *\\t+ : " + Regex.Escape(Ui.Env("PC_ADDRESS")) + "$", shown);
+            Assert.Contains(Resources.TXT_PC_INFO_12 + "\t : " + (open ? Resources.DO_DO : Resources.DO_NOT) + "\n", shown);
+        }
+
+        [Fact]
+        public void VersionAndHelpLinksShowTheirText()
+        {
+            // Mono's LinkLabel does nothing on IButtonControl.PerformClick; this raises LinkClicked as a click on the link does.
+            MethodInfo linkClicked = typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.NonPublic | BindingFlags.Instance);
+            var shown = new List<string>();
+            Ui.Wizard(async wizard =>
+            {
+                Menu(wizard, "ToolStripMenuItemVersion_H");
+                await Ui.Until(() => shown.Count == 1);
+                foreach (string name in new[] { "linkLabelP4Connect", "linkLabelP7HelpSend", "linkLabelP7HelpRegist" })
+                {
+                    LinkLabel link = Ui.Find<LinkLabel>(wizard, name);
+                    int count = shown.Count;
+                    wizard.BeginInvoke((Action)(() => linkClicked.Invoke(link, new object[] { new LinkLabelLinkClickedEventArgs(link.Links[0]) })));
+                    await Ui.Until(() => shown.Count == count + 1);
+                }
+            }, box =>
+            {
+                shown.Add(box.Text + ": " + Ui.MessageText(box));
+                box.DialogResult = DialogResult.OK;
+            });
+
+            string help = Resources.FORM_HELP_CAPTION + ": ";
+            Assert.Equal(new[] { Resources.FORM_VERSION_CAPTION + ": " + Resources.VERSION + " " + typeof(FormWizard).Assembly.GetName().Version,
+                help + Resources.FORM_MAIN_DIRECT_REGIST_PROCEDURE_MESSAGE, help + Resources.ASK_TO_CONFIRM_DEVICE_SIDE_SCREEN,
+                help + Resources.FORM_MAIN_DIRECT_REGIST_PROCEDURE_MESSAGE }, shown);
         }
     }
 }

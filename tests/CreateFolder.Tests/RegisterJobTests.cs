@@ -11,8 +11,8 @@ namespace CreateFolder.Tests
 {
     /// <summary>
     /// The job "register a destination" through FormWizard's pages, inside the run environment
-    /// (stubs/runenv.sh with the device stand-in): folder, account and password, device entry,
-    /// Confirm, Execute.
+    /// (stubs/runenv.sh with the device stand-in): folder, account and password, device entry
+    /// (index, device search), Confirm, Execute, and Cancel.
     /// </summary>
     public class RegisterJobTests
     {
@@ -45,6 +45,16 @@ namespace CreateFolder.Tests
             return name;
         }
 
+        /// <summary>On to P4 with a new folder name and a password; returns the name.</summary>
+        private static async Task<string> ToDevicePage(FormWizard wizard)
+        {
+            string name = await ToPasswordPage(wizard);
+            Ui.Find<TextBox>(wizard, "textBoxP3Pass").Text = "pass-1";
+            Ui.Find<TextBox>(wizard, "textBoxP3PassConfirm").Text = "pass-1";
+            await Next(wizard, "btnP3Next", StateMachine.StateType.ADDRESSBOOK_SETUP);
+            return name;
+        }
+
         [Fact]
         public void RegisterCreatesShareOpensFirewallAndAddsDeviceEntry()
         {
@@ -53,11 +63,8 @@ namespace CreateFolder.Tests
             bool smbOpen = false;
             RunWizard(async wizard =>
             {
-                name = await ToPasswordPage(wizard);
+                name = await ToDevicePage(wizard);
                 user = Ui.Find<ComboBox>(wizard, "cmbP3UserName").Text;
-                Ui.Find<TextBox>(wizard, "textBoxP3Pass").Text = "pass-1";
-                Ui.Find<TextBox>(wizard, "textBoxP3PassConfirm").Text = "pass-1";
-                await Next(wizard, "btnP3Next", StateMachine.StateType.ADDRESSBOOK_SETUP);
 
                 Ui.Find<TextBox>(wizard, "textP4Destination").Text = name;
                 Ui.SelectDevice(Ui.Find<ComboBox>(Ui.Find<MachineSelectControl>(wizard, "machineSelectControl"), "comboBoxMFP"));
@@ -103,6 +110,94 @@ namespace CreateFolder.Tests
             });
 
             Assert.Equal(new[] { Resources.PASSWORD_ERROR_CAPTION + ": " + Resources.PASSWORD_MISMATCH_CONFIRMATION_ERROR_TEXT }, dialogs);
+        }
+
+        [Fact]
+        public void IndexRefusesNoTitleAndKeepsTheChoiceForConfirmation()
+        {
+            var dialogs = new List<string>();
+            string confirm = null;
+            FormSettingHeadLine index = null;
+            Ui.Wizard(async wizard =>
+            {
+                Ui.Find<TextBox>(wizard, "textP4Destination").Text = await ToDevicePage(wizard);
+                Ui.SelectDevice(Ui.Find<ComboBox>(Ui.Find<MachineSelectControl>(wizard, "machineSelectControl"), "comboBoxMFP"));
+                Ui.Click(wizard, "buttonP4HeadLine");
+                await Ui.Until(() => dialogs.Count == 3 && !Application.OpenForms.OfType<FormSettingHeadLine>().Any(f => f.Visible));
+                await Next(wizard, "btnP4Next", StateMachine.StateType.ADDRESSBOOK_CHECK);
+                confirm = Ui.Find<Label>(wizard, "labelP5Info").Text;
+                // The wizard never disposes it; left to Mono's finalizer it fails when the test domain unloads.
+                index.Dispose();
+            }, dialog =>
+            {
+                dialogs.Add(dialog.Text + ": " + Ui.MessageText(dialog));
+                if (!(dialog is FormSettingHeadLine))
+                {
+                    dialog.DialogResult = DialogResult.OK;
+                    return;
+                }
+                index = (FormSettingHeadLine)dialog;
+                // First no title and not added to the frequent list; then, shown again, a number and a title.
+                Ui.Find<RadioButton>(dialog, "radioButtonNotAddFreq").Checked = true;
+                if (dialogs.Count > 1)
+                {
+                    Ui.Find<RadioButton>(dialog, "registNumSpecifyRadioButton").Checked = true;
+                    Ui.Find<NumericUpDown>(dialog, "registrationNo").Value = 7;
+                    Ui.Find<ComboBox>(dialog, "comboBoxTitle2").SelectedIndex = 2;
+                }
+                Ui.Click(dialog, "buttonOK");
+            });
+
+            string caption = Resources.SETTING_HEADLINE + ": ";
+            Assert.Equal(new[] { caption, Resources.ERR_TITLE_HEADLINE + ": " + Resources.ERR_MSG_HEADLINE, caption }, dialogs);
+            Assert.Contains(Resources.SET_REPORT_CREATE_FOLDER_ADDRESS_MSG_00_13 + "\t7\n", confirm);
+            Assert.Contains(Resources.TITLE_02 + ":\t" + Resources.TITLE_MEMBER_02.Split(',')[2] + "\n", confirm);
+        }
+
+        [Fact]
+        public void SearchAgainDisablesThePageAndListsTheDevice()
+        {
+            bool waited = false;
+            List<object> listed = null;
+            RunWizard(async wizard =>
+            {
+                await ToDevicePage(wizard);
+                MachineSelectControl machines = Ui.Find<MachineSelectControl>(wizard, "machineSelectControl");
+                ComboBox devices = Ui.Find<ComboBox>(machines, "comboBoxMFP");
+                Button next = Ui.Find<Button>(wizard, "btnP4Next");
+                machines.initialize();
+                Ui.Click(machines, "buttonSearch");
+                await Ui.Until(() => !next.Enabled);
+                waited = !Ui.Find<TextBox>(wizard, "textP4Destination").Enabled && !Ui.Find<MenuStrip>(wizard, "menuStrip1").Enabled;
+                await Ui.Until(() => next.Enabled && devices.Enabled);
+                listed = devices.Items.Cast<object>().ToList();
+            });
+
+            Assert.True(waited);
+            Assert.Contains(listed, i => i.ToString().EndsWith("(" + Ui.Device + ")"));
+        }
+
+        [Fact]
+        public void CancelAsksAndClosesTheWizardOnlyOnOK()
+        {
+            var answers = new Queue<DialogResult>(new[] { DialogResult.Cancel, DialogResult.OK });
+            var asked = new List<string>();
+            bool openAfterCancel = false;
+            Ui.Wizard(async wizard =>
+            {
+                Ui.Click(wizard, "btnP1Cancel");
+                await Ui.Until(() => asked.Count == 1 && !Application.OpenForms.Cast<Form>().Any(f => f.Modal && f.Visible));
+                openAfterCancel = wizard.Visible;
+                Ui.Click(wizard, "btnP1Cancel");
+                await Ui.Until(() => wizard.IsDisposed || !wizard.Visible);
+            }, box =>
+            {
+                asked.Add(box.Text + ": " + Ui.MessageText(box));
+                box.DialogResult = answers.Dequeue();
+            });
+
+            Assert.True(openAfterCancel);
+            Assert.Equal(Enumerable.Repeat(Resources.CONFIRM + ": " + Resources.CANCEL_TEXT, 2), asked);
         }
     }
 }
