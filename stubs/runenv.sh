@@ -99,8 +99,10 @@ mkdir -p "$CREATEFOLDER_STANDIN_STATE"
 
 # --- display -------------------------------------------------------------------------------
 if [ -z "${DISPLAY:-}" ]; then
-    # Started on the PC side, so that X clients there also reach its abstract socket.
-    ip netns exec "$PC_NS" Xvfb -displayfd 3 -nolisten tcp -screen 0 1280x1024x24 \
+    # Started on the PC side, so that X clients there also reach its abstract socket. The
+    # display number comes from this shell's pid: Xvfb's own choice is made per network
+    # namespace, so concurrent runs would all take :0 and share its /tmp socket.
+    ip netns exec "$PC_NS" Xvfb ":$((100 + $$ % 60000))" -displayfd 3 -nolisten tcp -screen 0 1280x1024x24 \
         3>"$RUN_DIR/display" >"$RUN_DIR/xvfb.log" 2>&1 &
     XVFB_PID=$!
     for _ in $(seq 100); do
