@@ -6,7 +6,7 @@ namespace CreateFolder
         /// Required designer variable.
         /// </summary>
         private System.ComponentModel.IContainer components = null;
-        private CreateFolder.ComboBoxMFPSelector comboBoxMFP;
+        private MachineSelectControl machineSelectControl;
         private System.Windows.Forms.Button buttonGet;
         private System.Windows.Forms.Label labelSelect;
         private System.Windows.Forms.Label labelSelected;
@@ -35,7 +35,7 @@ namespace CreateFolder
         /// </summary>
         private void InitializeComponent()
         {
-            this.comboBoxMFP = new CreateFolder.ComboBoxMFPSelector();
+            this.machineSelectControl = new MachineSelectControl();
             this.buttonGet = new System.Windows.Forms.Button();
             this.labelSelect = new System.Windows.Forms.Label();
             this.labelSelected = new System.Windows.Forms.Label();
@@ -44,19 +44,16 @@ namespace CreateFolder
             this.buttonClose = new System.Windows.Forms.Button();
             this.SuspendLayout();
             // 
-            // comboBoxMFP
+            // machineSelectControl
             // 
-            this.comboBoxMFP.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.comboBoxMFP.FormattingEnabled = true;
-            this.comboBoxMFP.Location = new System.Drawing.Point(12, 12);
-            this.comboBoxMFP.Name = "comboBoxMFP";
-            this.comboBoxMFP.Size = new System.Drawing.Size(360, 20);
-            this.comboBoxMFP.TabIndex = 1;
-            this.comboBoxMFP.SelectedIndexChanged += new System.EventHandler(this.comboBoxMFP_SelectedIndexChanged);
+            this.machineSelectControl.Location = new System.Drawing.Point(5, 10);
+            this.machineSelectControl.Name = "machineSelectControl";
+            this.machineSelectControl.Size = new System.Drawing.Size(442, 100);
+            this.machineSelectControl.TabIndex = 1;
             // 
             // buttonGet
             // 
-            this.buttonGet.Location = new System.Drawing.Point(378, 10);
+            this.buttonGet.Location = new System.Drawing.Point(378, 110);
             this.buttonGet.Name = "buttonGet";
             this.buttonGet.Size = new System.Drawing.Size(105, 23);
             this.buttonGet.TabIndex = 2;
@@ -67,7 +64,7 @@ namespace CreateFolder
             // labelSelect
             // 
             this.labelSelect.AutoSize = true;
-            this.labelSelect.Location = new System.Drawing.Point(12, 45);
+            this.labelSelect.Location = new System.Drawing.Point(12, 115);
             this.labelSelect.Name = "labelSelect";
             this.labelSelect.Size = new System.Drawing.Size(95, 12);
             this.labelSelect.TabIndex = 3;
@@ -75,15 +72,15 @@ namespace CreateFolder
             // 
             // labelSelected
             // 
-            this.labelSelected.Location = new System.Drawing.Point(128, 45);
+            this.labelSelected.Location = new System.Drawing.Point(128, 115);
             this.labelSelected.Name = "labelSelected";
-            this.labelSelected.Size = new System.Drawing.Size(355, 12);
+            this.labelSelected.Size = new System.Drawing.Size(245, 12);
             this.labelSelected.TabIndex = 4;
             // 
             // richTextBoxInfo
             // 
             this.richTextBoxInfo.BackColor = System.Drawing.SystemColors.Control;
-            this.richTextBoxInfo.Location = new System.Drawing.Point(12, 67);
+            this.richTextBoxInfo.Location = new System.Drawing.Point(12, 140);
             this.richTextBoxInfo.Name = "richTextBoxInfo";
             this.richTextBoxInfo.ReadOnly = true;
             this.richTextBoxInfo.Size = new System.Drawing.Size(471, 290);
@@ -93,7 +90,7 @@ namespace CreateFolder
             // labelLine
             // 
             this.labelLine.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
-            this.labelLine.Location = new System.Drawing.Point(12, 369);
+            this.labelLine.Location = new System.Drawing.Point(12, 442);
             this.labelLine.Name = "labelLine";
             this.labelLine.Size = new System.Drawing.Size(471, 1);
             this.labelLine.TabIndex = 6;
@@ -101,7 +98,7 @@ namespace CreateFolder
             // buttonClose
             // 
             this.buttonClose.AutoSize = true;
-            this.buttonClose.Location = new System.Drawing.Point(12, 377);
+            this.buttonClose.Location = new System.Drawing.Point(12, 450);
             this.buttonClose.Name = "buttonClose";
             this.buttonClose.Size = new System.Drawing.Size(75, 23);
             this.buttonClose.TabIndex = 7;
@@ -113,8 +110,8 @@ namespace CreateFolder
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(498, 412);
-            this.Controls.Add(this.comboBoxMFP);
+            this.ClientSize = new System.Drawing.Size(498, 485);
+            this.Controls.Add(this.machineSelectControl);
             this.Controls.Add(this.buttonGet);
             this.Controls.Add(this.labelSelect);
             this.Controls.Add(this.labelSelected);

@@ -61,8 +61,6 @@ namespace CreateFolder
             labelSelected.Text = string.Empty;
             buttonGet.Text = Resources.FORM_MFPINFO_GET_BUTTON;
             buttonClose.Text = Resources.ITEM_BUTTON_BACK;
-            comboBoxMFP.First_Displayed = Resources.CMB_FIRST_DISP;
-            comboBoxMFP.DefaultManualInput = Resources.CMB_DEFAULT_INPUT;
         }
 
         /// <summary>
@@ -73,18 +71,10 @@ namespace CreateFolder
         public void setMachineList(List<string> machineList)
         {
             LOG.DebugFormat("{0}：start", MethodBase.GetCurrentMethod().Name);
-            new FolderSetting().setComboBoxMFPList(comboBoxMFP, machineList);
+            machineSelectControl.setMachineList(machineList);
             labelSelected.Text = string.Empty;
             richTextBoxInfo.Text = string.Empty;
             LOG.DebugFormat("{0}：end", MethodBase.GetCurrentMethod().Name);
-        }
-
-        /// <summary>
-        /// Choosing the manual input item asks for an address.
-        /// </summary>
-        private void comboBoxMFP_SelectedIndexChanged(object sender, EventArgs e)
-        {
-            comboBoxMFP.callIPAdressSetting();
         }
 
         /// <summary>
@@ -93,19 +83,13 @@ namespace CreateFolder
         private async void buttonGet_Click(object sender, EventArgs e)
         {
             LOG.DebugFormat("{0}：start", MethodBase.GetCurrentMethod().Name);
-            string item = comboBoxMFP.SelectedItem as string;
-            if (string.IsNullOrEmpty(item) || item == comboBoxMFP.First_Displayed || item == comboBoxMFP.DefaultManualInput)
+            string item = machineSelectControl.GetDisplayedIPAddress();
+            if (string.IsNullOrEmpty(item))
             {
                 MessageBox.Show(Resources.MACHINE_NOT_SELECTED_ERROR_TEXT, Resources.MACHINE_SETTING_ERROR_CAPTION, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
-            // Items are "name  (address)", "host (address)" or a bare address.
-            string host = item.Trim();
-            int open = host.LastIndexOf('(');
-            if (open >= 0 && host.EndsWith(")"))
-            {
-                host = host.Substring(open + 1, host.Length - open - 2);
-            }
+            string host = machineSelectControl.getIpAddress();
 
             buttonGet.Enabled = false;
             Cursor = Cursors.WaitCursor;

@@ -65,7 +65,7 @@ namespace CreateFolder
         /// <summary>
         /// Four dot-separated decimal numbers from 0 to 255.
         /// </summary>
-        private static bool isIPv4Address(string address)
+        internal static bool isIPv4Address(string address)
         {
             string[] parts = address.Split('.');
             if (parts.Length != 4)

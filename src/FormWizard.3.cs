@@ -678,8 +678,7 @@ namespace CreateFolder
             {
                 return ErrorCode.ADRESS_EMPTY;
             }
-            System.Net.IPAddress address;
-            if (ip.Split('.').Length != 4 || !System.Net.IPAddress.TryParse(ip, out address))
+            if (!FormSetIPAddress.isIPv4Address(ip))
             {
                 return ErrorCode.ADRESS_FORMAT_ERROR;
             }
