@@ -266,7 +266,7 @@ namespace CreateFolder
 
 			foreach (string displayedStr in this.Items)
 			{
-				if (displayedStr.Contains(setIPAddress))
+				if (displayedStr == setIPAddress || displayedStr.EndsWith("(" + setIPAddress + ")"))
 				{
 					return displayedStr;
 				}

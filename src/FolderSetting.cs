@@ -251,10 +251,13 @@ namespace CreateFolder
 
             // The settings are collected once so the query is not re-run for every user in the
             // loop below.
-            foreach (ManagementObject ShareFileSecurity in Search.Get())
+            ManagementObjectCollection securities = Search.Get();
+            foreach (ManagementObject ShareFileSecurity in securities)
             {
                 shareFileSecurities.Add(ShareFileSecurity);
             }
+            securities.Dispose();
+            Search.Dispose();
             for (int i = 0; i < userList.Count; i++)
             {
                 string userAccount = userList[i];
@@ -266,6 +269,12 @@ namespace CreateFolder
                     LOG.DebugFormat("{0}：Name:{1}", MethodBase.GetCurrentMethod().Name, ShareFileSecurity["Name"] as string);
                     InvokeMethodOptions Options = new InvokeMethodOptions();
                     ManagementBaseObject SecurityDescriptor = ShareFileSecurity.InvokeMethod("GetSecurityDescriptor", null, Options)["Descriptor"] as ManagementBaseObject;
+                    // A failed call (such as access denied) returns no descriptor: this setting
+                    // grants the user nothing that can be seen.
+                    if (SecurityDescriptor == null)
+                    {
+                        continue;
+                    }
 
                     foreach (ManagementBaseObject DACL in SecurityDescriptor["DACL"] as ManagementBaseObject[])
                     {

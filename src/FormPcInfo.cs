@@ -125,6 +125,7 @@ namespace CreateFolder
                 //	(IPConnectionMetric="35")	【HNS（ホストネットワークサージス）】
                 if ((uint)(strObj["IPConnectionMetric"] ?? uint.MaxValue) < minVal)
                 {
+                    minVal = (uint)strObj["IPConnectionMetric"];
                     //IPアドレスを取得する
                     IPAddress = GetStrConvertedArray(strObj["IPAddress"],0);
                     //サブネットマスクを取得する

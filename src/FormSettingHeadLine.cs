@@ -21,9 +21,16 @@ namespace CreateFolder
                 return registNumSpecifyRadioButton.Checked ? 
                     decimal.ToInt32(registrationNo.Value) : 0;
             }
-            // NumericUpDown throws ArgumentOutOfRangeException outside 1 to 50000, so 0 cannot be
-            // assigned back.
-            set { registrationNo.Value = value; }
+            // A number checks Specify and shows it; 0 checks Do not specify and leaves the control's
+            // 1 to 50000 range alone.
+            set {
+                registNumSpecifyRadioButton.Checked = value != 0;
+                registNumNotSpecifyRadioButton.Checked = !registNumSpecifyRadioButton.Checked;
+                if (value != 0)
+                {
+                    registrationNo.Value = value;
+                }
+            }
         }
         public int Index1Headline
         {

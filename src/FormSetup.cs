@@ -188,7 +188,7 @@ namespace CreateFolder
 
                             // ワークグループ所属だった場合
                             labelPasswordWarning.Text = string.Format("{0}\n{1}", Properties.Resources.ALERT_NO_PASSWORD_PROTECTED_TEXT_01, Properties.Resources.ALERT_NO_PASSWORD_PROTECTED_TEXT_02);
-                            labelGroupName.Text = m["Workgroup"].ToString();
+                            name = m["Workgroup"].ToString();
                             labelGroupName.Text = name;
                             radioButtonWork.Checked = true;
                         }

@@ -853,13 +853,11 @@ namespace CreateFolder
                     throw new Exception("input error . textP4Destination");
                 }
 
-                // SelectedItem is null when nothing is selected, so ToString() would throw before
-                // the null comparison is reached.
-                if ((cmbP4FolderPath.SelectedItem.ToString()) == null || cmbP4FolderPath.SelectedItem.ToString().Equals(""))
+                if (cmbP4FolderPath.SelectedItem == null || cmbP4FolderPath.SelectedItem.ToString().Equals(""))
                 {
                     MessageBox.Show(Properties.Resources.TEXT_BOX_P4_PATH_EMPTY_ERROR_TEXT,
                         Properties.Resources.MACHINE_SETTING_ERROR_CAPTION, MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    LOG.ErrorFormat("{0}：機器の設定エラー：PATH無し{1}", MethodBase.GetCurrentMethod().DeclaringType.Name, cmbP4FolderPath.SelectedItem.ToString());
+                    LOG.ErrorFormat("{0}：機器の設定エラー：PATH無し{1}", MethodBase.GetCurrentMethod().DeclaringType.Name, cmbP4FolderPath.SelectedItem);
                     throw new Exception("input error . cmbP4FolderPath");
                 }
                 // 出力先に指定するフォルダパスのチェック(宛先設定は256Byteを超えて入力させない)

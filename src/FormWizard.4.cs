@@ -850,7 +850,7 @@ namespace CreateFolder
                 }
             }));
 
-            LOG.DebugFormat("{0} Enabled:{1}", MethodBase.GetCurrentMethod().Name, this.buttonP4HeadLine.Enabled);
+            LOG.DebugFormat("{0} Enabled:{1}", MethodBase.GetCurrentMethod().Name, this.btnTRP2Next.Enabled);
         }
 
         /// <summary>

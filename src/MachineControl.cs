@@ -906,10 +906,18 @@ namespace CreateFolder
             int cntNG = 0;
             int MAXNG = 5;
             HttpResponseMessage response = null;
+            // HttpClient disposes the content it has sent, so a retry sends a copy of its bytes.
+            byte[] body = (httpContent == null) ? null : await httpContent.ReadAsByteArrayAsync();
+            var contentType = (httpContent == null) ? null : httpContent.Headers.ContentType;
             while (cntNG < MAXNG)
             {
                 try
                 {
+                    if (cntNG > 0 && body != null)
+                    {
+                        httpContent = new ByteArrayContent(body);
+                        httpContent.Headers.ContentType = contentType;
+                    }
                     response = await client.PostAsync(uri, httpContent);
                 }
                 catch (TaskCanceledException ex)
@@ -1544,7 +1552,7 @@ namespace CreateFolder
                 { "outputSpecifyModeIn", ""},
                 { "entryIndexIn", ""},
                 { "entryNameIn", ""},
-                { "entryFilterIn", "ALL_0"},
+                { "entryFilterIn", "ALL_O"},
                 { "searchItemIn", "SEARCH_INDEX_O"},
                 { "searchDataIn", setting.registrationNo.ToString("00000")},
                 { "pages", ""},
@@ -2512,6 +2520,7 @@ namespace CreateFolder
                 {
                     if (!addressRow.HasAttributes)
                     {
+                        registrationNumber = string.Empty;
                         int index = 0;
                         Dictionary<ADDRESSBOOK_ITEM, string> item = new Dictionary<ADDRESSBOOK_ITEM, string>();
                         foreach (HtmlNode element in addressRow.SelectNodes("td"))

@@ -115,6 +115,7 @@ namespace CreateFolder
                             // result1 is reused, so the Cancel test below also covers declining
                             // this second dialog.
                             result1 = box2.ShowDialog();
+                            box2.Dispose();
                             if (result1 == DialogResult.OK)
                             {
 
@@ -160,6 +161,7 @@ namespace CreateFolder
                                 box3.HideAgreeButton();
                                 box3.ResizeWindow();
                                 box3.ShowDialog();
+                                box3.Dispose();
                             }
                         }
                         // Any other result from either dialog returns normally, which accepts the

@@ -158,6 +158,7 @@ namespace CreateFolder
                         ret = false;
                     }
                 }
+                sc.Dispose();
             }
             LOG.DebugFormat("{0}： END - - - - - - - - - - - - - - - - - - - - - - - - - - ",
                 System.Reflection.MethodBase.GetCurrentMethod().Name);

@@ -51,6 +51,7 @@ namespace CreateFolder
             // Get runs against the local root\cimv2 namespace because the searcher is created
             // without a scope.
             wmiResult = search.Get();
+            search.Dispose();
 
             LOG.DebugFormat("{0}：end", System.Reflection.MethodBase.GetCurrentMethod().Name);
 

@@ -62,5 +62,10 @@ namespace System.ServiceProcess
                 Status = (ServiceControllerStatus)Enum.Parse(typeof(ServiceControllerStatus), f[3]),
             }).ToArray();
         }
+
+        /// <summary>Holds no service handle here.</summary>
+        public void Dispose()
+        {
+        }
     }
 }

@@ -16,6 +16,7 @@ namespace System.Management
     {
         // Win32_Share.Create and Get/SetSecurityDescriptor return codes.
         private const uint SUCCESS = 0;
+        private const uint ACCESS_DENIED = 2;
         private const uint INVALID_NAME = 9;
         private const uint INVALID_PARAMETER = 21;
         private const uint DUPLICATE_SHARE = 22;
@@ -332,6 +333,14 @@ namespace System.Management
                     break;
                 case "getsecuritydescriptor":
                     AclOf(target, out file, out key);
+                    // A share or folder named in denied.txt refuses its descriptor, as Windows does
+                    // to a user who may not read it.
+                    if (File.Exists(StandInState.PathOf("denied.txt"))
+                        && File.ReadAllLines(StandInState.PathOf("denied.txt")).Contains(key, StringComparer.OrdinalIgnoreCase))
+                    {
+                        result["ReturnValue"] = ACCESS_DENIED;
+                        break;
+                    }
                     result["Descriptor"] = New("Win32_SecurityDescriptor", "ControlFlags", SE_DACL_PRESENT | SE_SELF_RELATIVE, "DACL", LoadAcl(file, key));
                     result["ReturnValue"] = SUCCESS;
                     break;

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using CreateFolder.Properties;
@@ -60,6 +61,17 @@ namespace CreateFolder.Tests
             await Ui.Until(() => progress.Text.EndsWith(Resources.ADDRESSBOOK_ITEM_UNIT), "search did not end");
         }
 
+        /// <summary>Sets the columns the device's list shows, as a user does on the device's own page.</summary>
+        private static async Task Columns(params string[] ids)
+        {
+            var mc = new MachineControl("en");
+            await mc.getAddressBookTotalLines(Ui.Login());
+            var items = (List<string>)typeof(MachineControl).GetField("wimAddressbookDisplayItems", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(mc);
+            items.Clear();
+            items.AddRange(new[] { "mode", "DISPITEM" }.Concat(ids.SelectMany(id => new[] { "adrsListShowHeaders", id })));
+            await mc.goBackWimAddressbookDisplayItems();
+        }
+
         private static List<string> Names(ListView list)
         {
             return list.Items.Cast<ListViewItem>().Select(item => item.SubItems[(int)AddressBookListControl.COLUMN.NAME].Text).ToList();
@@ -93,6 +105,30 @@ namespace CreateFolder.Tests
             Assert.Equal(new[] { "Sales" }, found);
             Assert.Equal("Sales", entry[AddressBookListControl.ADDRESSBOOK_LIST_ITEM.ENTRY_NAME]);
             Assert.Equal(@"\\" + Ui.Env("PC_ADDRESS") + @"\missing", entry[AddressBookListControl.ADDRESSBOOK_LIST_ITEM.FOLDER_PATH_NAME]);
+        }
+
+        [Fact]
+        public void SearchListsEntriesWhenTheDeviceShowsNoRegistrationNumbers()
+        {
+            List<string> found = null;
+            List<string> captions = RunList(async (control, list, way, word, progress) =>
+            {
+                await Columns("NAME_LH", "READNAME_LH");
+                try
+                {
+                    way.SelectedItem = Resources.ADDRESSBOOK_NAME;
+                    word.Text = "s";
+                    await Search(control, progress);
+                    found = Names(list);
+                }
+                finally
+                {
+                    await Columns("INDEX_LH", "NAME_LH", "READNAME_LH", "LASTUSED_LH");
+                }
+            });
+
+            Assert.Empty(captions);
+            Assert.Subset(new HashSet<string>(found), new HashSet<string> { "Scan", "Sales" });
         }
     }
 }

@@ -67,6 +67,45 @@ namespace CreateFolder.Tests
             Assert.Equal("192.168.1.20", address);
         }
 
+        [Fact]
+        public void TypedAddressIsChosenEvenWhenAListedAddressStartsWithIt()
+        {
+            string chosen = null;
+            Run(() =>
+            {
+                using (var form = new Form())
+                {
+                    var machines = new MachineSelectControl();
+                    form.Controls.Add(machines);
+                    form.Show();
+                    machines.setMachineList(new List<string> { "Other  (" + Ui.Device + "0)" });
+                    Ui.Find<ComboBox>(machines, "comboBoxMFP").SelectedItem = Resources.CMB_DEFAULT_INPUT;
+                    chosen = machines.getIpAddress();
+                }
+            }, form => Enter(form, Ui.Device));
+
+            Assert.Equal(Ui.Device, chosen);
+        }
+
+        [Fact]
+        public void IndexShowsTheEntrysRegistrationNumberAndTakesNoneBack()
+        {
+            var numbers = new List<int>();
+            Run(() =>
+            {
+                using (var headline = new FormSettingHeadLine())
+                {
+                    headline.Initialize(true);
+                    headline.RegistrationNo = 42;
+                    numbers.Add(headline.RegistrationNo);
+                    headline.RegistrationNo = 0;
+                    numbers.Add(headline.RegistrationNo);
+                }
+            });
+
+            Assert.Equal(new[] { 42, 0 }, numbers);
+        }
+
         [Theory]
         [InlineData(65, true)]
         [InlineData(64, false)]

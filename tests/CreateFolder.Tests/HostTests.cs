@@ -53,7 +53,7 @@ namespace CreateFolder.Tests
                 ComboBox pcUsers = new ComboBox();
                 fs.setComboBoxPCUserList(folders, pcUsers);
                 users = pcUsers.Items.Cast<string>().ToList();
-            });
+            }, dialog => { throw new InvalidOperationException("unexpected message: " + dialog.Text); });
             return Tuple.Create(fs, users);
         }
 
@@ -112,6 +112,26 @@ namespace CreateFolder.Tests
             ShareFolderManager.ChangeStatus(name, new[] { User(login, ShareFolderManager.ShareMode.SHARE_CHANGE) });
 
             Assert.Equal(new[] { login }, UsersOffered(name).Item2);
+        }
+
+        [Fact]
+        public void ShareWhosePermissionsCannotBeReadOffersNoUsers()
+        {
+            string login = WmiManager.GetUserName();
+            string path = NewFolder();
+            string name = NewShare(path);
+            ShareFolderManager.AddUsersAndPermissions(path, login, FileSystemRights.FullControl, AccessControlType.Allow);
+            ShareFolderManager.ChangeStatus(name, new[] { User(login, ShareFolderManager.ShareMode.SHARE_CHANGE) });
+            string denied = Path.Combine(StateFolder, "denied.txt");
+            File.WriteAllText(denied, name + "\n");
+            try
+            {
+                Assert.Empty(UsersOffered(name).Item2);
+            }
+            finally
+            {
+                File.Delete(denied);
+            }
         }
 
         [Fact]

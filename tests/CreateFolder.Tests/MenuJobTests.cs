@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -188,21 +189,45 @@ namespace CreateFolder.Tests
             Assert.Equal(new[] { new object[0], new object[] { login } }, shareAccounts);
         }
 
+        /// <summary>Runs the ip command of the run environment's PC side.</summary>
+        private static void Ip(string arguments)
+        {
+            using (Process ip = Process.Start(new ProcessStartInfo("ip", arguments) { UseShellExecute = false }))
+            {
+                ip.WaitForExit();
+                Assert.Equal(0, ip.ExitCode);
+            }
+        }
+
         [Fact]
         public void ComputerInformationShowsThisPC()
         {
             string shown = null;
             bool open = false;
-            Ui.Wizard(async wizard =>
+            // A second adapter listed after the first (a higher index), with a higher metric.
+            int index = Directory.GetDirectories("/sys/class/net").Max(d => int.Parse(File.ReadAllText(Path.Combine(d, "ifindex")))) + 1;
+            Ip("link add cfsecond index " + index + " type veth peer name cfsecond1 index " + (index + 1));
+            try
             {
-                Menu(wizard, "ToolStripMenuItemComputer");
-                FormPCInfo info = await Shown<FormPCInfo>();
-                shown = Ui.Find<RichTextBox>(info, "richTextBoxPCInfo").Text;
-                open = new FormSetup().getPortState(NET_FW_RULE_DIRECTION_.NET_FW_RULE_DIR_IN, 445, NET_FW_IP_PROTOCOL_.NET_FW_IP_PROTOCOL_TCP);
-                Ui.Click(info, "buttonClose");
-                await Ui.Until(() => !info.Visible);
-            });
+                Ip("addr add 10.78.0.1/24 dev cfsecond metric 50");
+                Ip("link set cfsecond1 up");
+                Ip("link set cfsecond up");
+                Ui.Wizard(async wizard =>
+                {
+                    Menu(wizard, "ToolStripMenuItemComputer");
+                    FormPCInfo info = await Shown<FormPCInfo>();
+                    shown = Ui.Find<RichTextBox>(info, "richTextBoxPCInfo").Text;
+                    open = new FormSetup().getPortState(NET_FW_RULE_DIRECTION_.NET_FW_RULE_DIR_IN, 445, NET_FW_IP_PROTOCOL_.NET_FW_IP_PROTOCOL_TCP);
+                    Ui.Click(info, "buttonClose");
+                    await Ui.Until(() => !info.Visible);
+                });
+            }
+            finally
+            {
+                Ip("link del cfsecond");
+            }
 
+            Assert.Single(Regex.Matches(shown, "(?m)^" + Regex.Escape(Resources.TXT_MACHINE_INFO_03_13)).Cast<Match>());
             Assert.Matches("(?mi)^" + Regex.Escape(Resources.TXT_PC_INFO_01) + "\\t+ : " + Regex.Escape(Environment.MachineName) + "$", shown);
             Assert.Matches("(?m)^" + Regex.Escape(Resources.TXT_MACHINE_INFO_03_13) + " *\\t+ : " + Regex.Escape(Ui.Env("PC_ADDRESS")) + "$", shown);
             Assert.Contains(Resources.TXT_PC_INFO_12 + "\t : " + (open ? Resources.DO_DO : Resources.DO_NOT) + "\n", shown);
