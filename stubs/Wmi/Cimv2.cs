@@ -335,8 +335,8 @@ namespace System.Management
                     AclOf(target, out file, out key);
                     // A share or folder named in denied.txt refuses its descriptor, as Windows does
                     // to a user who may not read it.
-                    if (File.Exists(StandInState.PathOf("denied.txt"))
-                        && File.ReadAllLines(StandInState.PathOf("denied.txt")).Contains(key, StringComparer.OrdinalIgnoreCase))
+                    string denied = StandInState.PathOf("denied.txt");
+                    if (File.Exists(denied) && File.ReadAllLines(denied).Contains(key, StringComparer.OrdinalIgnoreCase))
                     {
                         result["ReturnValue"] = ACCESS_DENIED;
                         break;
