@@ -1,5 +1,5 @@
 #!/bin/bash
-# Stands in for the Windows PC on its LAN next to the device (PLAN D2): runs one command on a
+# Stands in for the Windows PC on its LAN next to the device: runs one command on a
 # "PC" network namespace joined by a veth pair to a "device" namespace, with Xvfb, the Mono
 # settings the program needs and a fresh state folder for the host stand-ins. No packet leaves
 # the two namespaces: neither end of the pair is in the host's namespace and there is no route
