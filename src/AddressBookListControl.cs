@@ -111,8 +111,8 @@ namespace CreateFolder
         /// <summary>A device request of the collection is under way</summary>
         private bool collecting = false;
         private bool controlsEnabled = true;
-        /// <summary>Enabled states saved by setAllControlesEnable(false) until the matching true call</summary>
-        private Dictionary<Control, bool> controlesState = new Dictionary<Control, bool>();
+        /// <summary>Enabled states saved by setAllControlsEnable(false) until the matching true call</summary>
+        private Dictionary<Control, bool> controlsState = new Dictionary<Control, bool>();
         #endregion
 
         #region Properties
@@ -165,14 +165,14 @@ namespace CreateFolder
                 Properties.Resources.ADDRESSBOOK_FOLDER });
             ComboBoxSelectWay.SelectedItem = Properties.Resources.ADDRESSBOOK_NAME;
 
-            resetSeachEnvironments();
+            resetSearchEnvironments();
             LOG.Debug("initialize：end");
         }
 
         /// <summary>
         /// Ends any collection and empties the list, e.g. when another device is chosen.
         /// </summary>
-        public void resetSeachEnvironments()
+        public void resetSearchEnvironments()
         {
             setCollectionMode(COLLECTION_STATE.NONE);
             entries.Clear();
@@ -228,7 +228,7 @@ namespace CreateFolder
                 return;
             }
 
-            resetSeachEnvironments();
+            resetSearchEnvironments();
             searchWay = way;
             searchData = word;
             SettingItemsSetupAddress info = new SettingItemsSetupAddress();
@@ -281,7 +281,7 @@ namespace CreateFolder
                 if (collectionState != COLLECTION_STATE.COLLECTING)
                 {
                     // Suspended or ended while a page was read: the controls are free again.
-                    setAllControlesEnable(true);
+                    setAllControlsEnable(true);
                     LOG.Debug("collectAddressBook：end (stopped)");
                     return;
                 }
@@ -338,7 +338,7 @@ namespace CreateFolder
             if (newState == COLLECTION_STATE.COLLECTING)
             {
                 mc.stopAddressbookCollection(false);
-                setAllControlesEnable(false);
+                setAllControlsEnable(false);
             }
             else if (collecting)
             {
@@ -347,7 +347,7 @@ namespace CreateFolder
             }
             else
             {
-                setAllControlesEnable(true);
+                setAllControlsEnable(true);
             }
             collectionState = newState;
             ButtonBreak.Visible = (newState == COLLECTION_STATE.COLLECTING);
@@ -452,7 +452,7 @@ namespace CreateFolder
             showPage(1);
         }
 
-        public void buttonToTheButtom_Click()
+        public void buttonToTheBottom_Click()
         {
             showPage(int.MaxValue);
         }
@@ -507,31 +507,31 @@ namespace CreateFolder
         /// With false, records the Enabled state of the list's controls and disables them; with
         /// true, re-enables those that were enabled when recorded. Paging buttons follow the page.
         /// </summary>
-        public void setAllControlesEnable(bool enable)
+        public void setAllControlsEnable(bool enable)
         {
-            LOG.DebugFormat("AddressBookListControl:setAllControlesEnable：{0}", enable);
+            LOG.DebugFormat("AddressBookListControl:setAllControlsEnable：{0}", enable);
             if (!enable && !controlsEnabled)
             {
                 return;
             }
             if (!enable)
             {
-                controlesState.Clear();
+                controlsState.Clear();
                 foreach (Control control in new Control[] { ButtonSearch, ComboBoxSelectWay, TextBoxSearch, ButtonMachineSelect, ListViewAddressList })
                 {
                     if (control != null)
                     {
-                        controlesState.Add(control, control.Enabled);
+                        controlsState.Add(control, control.Enabled);
                     }
                 }
             }
-            foreach (KeyValuePair<Control, bool> item in controlesState)
+            foreach (KeyValuePair<Control, bool> item in controlsState)
             {
                 item.Key.Enabled = (item.Value && enable);
             }
             if (enable)
             {
-                controlesState.Clear();
+                controlsState.Clear();
             }
             controlsEnabled = enable;
             updatePageButtons();

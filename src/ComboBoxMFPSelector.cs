@@ -157,7 +157,7 @@ namespace CreateFolder
 		}
 
 		/// <summary>手動入力へ切り替わった時のIPアドレス入力設定の呼び出し処理</summary>
-		public void callIPAdressSetting()
+		public void callIPAddressSetting()
 		{
 			LOG.DebugFormat("{0}：start", System.Reflection.MethodBase.GetCurrentMethod().Name);
 
@@ -203,21 +203,20 @@ namespace CreateFolder
 				//すでに設定している場合は登録しない。
 				if (machineList.Contains(displayedStr))
 				{
-					int selectedIndex = Items.IndexOf(displayedStr);
-					this.SelectedIndex = selectedIndex;
+					this.SelectedIndex = Items.IndexOf(displayedStr);
 					LOG.DebugFormat("{0}：The entered address({1}) already exists.", System.Reflection.MethodBase.GetCurrentMethod().Name, setIPAddress);
 				}
 				else
 				{
 					// DefaultManualInput == 直接入力を何度も登録して、選択肢が増え続けるのを防ぐ
-					int staticIndex = Items.IndexOf(displayedStr);
-					if (staticIndex < 0)
+					int enteredIndex = Items.IndexOf(displayedStr);
+					if (enteredIndex < 0)
 					{
 						// DefaultManualInputは固定で最後尾なので、その1個前に登録し、選択させる。
 						Items.Insert(Items.Count - 1, displayedStr);
-						staticIndex = Items.IndexOf(displayedStr);
+						enteredIndex = Items.IndexOf(displayedStr);
 					}
-					this.SelectedIndex = staticIndex;
+					this.SelectedIndex = enteredIndex;
 				}
 				
 				eventStopped = false;

@@ -10,7 +10,7 @@ using CreateFolder.Properties;
 namespace CreateFolder
 {
     /// <summary>
-    /// A message dialog whose text is built piece by piece: each SetMesages call appends its text
+    /// A message dialog whose text is built piece by piece: each SetMessages call appends its text
     /// with the hanging indent, underline and bullet set by the calls before it. ShowDialog
     /// returns OK when the user agrees and Cancel when the dialog is closed.
     /// </summary>
@@ -83,7 +83,7 @@ namespace CreateFolder
         /// <summary>
         /// Appends the text to the message with the current indent, underline and bullet settings.
         /// </summary>
-        public void SetMesages(string message)
+        public void SetMessages(string message)
         {
             int start = richTextBoxMessage.TextLength;
             richTextBoxMessage.AppendText(message);

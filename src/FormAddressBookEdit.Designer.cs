@@ -235,7 +235,7 @@ namespace CreateFolder
             this.buttonToBottom.Text = ">>";
             this.buttonToBottom.UseVisualStyleBackColor = true;
             this.buttonToBottom.Visible = false;
-            this.buttonToBottom.Click += new System.EventHandler(this.buttonToTheButtom_Click);
+            this.buttonToBottom.Click += new System.EventHandler(this.buttonToTheBottom_Click);
             // 
             // progressText
             // 

@@ -58,10 +58,10 @@ namespace CreateFolder
         #endregion
 
         /// <summary>
-        /// Holds Enabled states saved by setAllControlesEnable(false) until the matching true call
+        /// Holds Enabled states saved by setAllControlsEnable(false) until the matching true call
         /// restores them.
         /// </summary>
-        private Dictionary<object, bool> controlesState = new Dictionary<object, bool>();
+        private Dictionary<object, bool> controlsState = new Dictionary<object, bool>();
 
         #endregion
         public FormAddressBookEdit(string ipaddr, string lang)
@@ -165,33 +165,33 @@ namespace CreateFolder
             addressBook.authUserName = newUserInfo[AddressBookListControl.ADDRESSBOOK_LIST_ITEM.FOLDER_AUTH_USER_NAME];
             addressBook.authPassword = newUserInfo[AddressBookListControl.ADDRESSBOOK_LIST_ITEM.FOLDER_PASSWORD];
             addressBook.folderPath = newUserInfo[AddressBookListControl.ADDRESSBOOK_LIST_ITEM.FOLDER_PATH_NAME];
-            int headlineString = 0;
+            int number = 0;
             // TryParse writes 0 to the out variable on failure, so an empty or non-numeric tag is
             // sent as 0 ("" -> 0, "3" -> 3). The one variable is reused for every field and
             // overwritten each time.
-            int.TryParse(newUserInfo[AddressBookListControl.ADDRESSBOOK_LIST_ITEM.ENTRY_TAG_INFO_1], out headlineString);
-            addressBook.headlineIndex1 = headlineString;
-            int.TryParse(newUserInfo[AddressBookListControl.ADDRESSBOOK_LIST_ITEM.ENTRY_TAG_INFO_2], out headlineString);
-            addressBook.headlineIndex2 = headlineString;
-            int.TryParse(newUserInfo[AddressBookListControl.ADDRESSBOOK_LIST_ITEM.ENTRY_TAG_INFO_3], out headlineString);
-            addressBook.headlineIndex3 = headlineString;
-            int.TryParse(newUserInfo[AddressBookListControl.ADDRESSBOOK_LIST_ITEM.ENTRY_TAG_INFO_FREQ], out headlineString);
-            addressBook.regularHeadingIndex = headlineString;
-            int.TryParse(newUserInfo[AddressBookListControl.ADDRESSBOOK_LIST_ITEM.ENTRY_INDEX], out headlineString);
-            addressBook.registrationNo = headlineString;
+            int.TryParse(newUserInfo[AddressBookListControl.ADDRESSBOOK_LIST_ITEM.ENTRY_TAG_INFO_1], out number);
+            addressBook.headlineIndex1 = number;
+            int.TryParse(newUserInfo[AddressBookListControl.ADDRESSBOOK_LIST_ITEM.ENTRY_TAG_INFO_2], out number);
+            addressBook.headlineIndex2 = number;
+            int.TryParse(newUserInfo[AddressBookListControl.ADDRESSBOOK_LIST_ITEM.ENTRY_TAG_INFO_3], out number);
+            addressBook.headlineIndex3 = number;
+            int.TryParse(newUserInfo[AddressBookListControl.ADDRESSBOOK_LIST_ITEM.ENTRY_TAG_INFO_FREQ], out number);
+            addressBook.regularHeadingIndex = number;
+            int.TryParse(newUserInfo[AddressBookListControl.ADDRESSBOOK_LIST_ITEM.ENTRY_INDEX], out number);
+            addressBook.registrationNo = number;
             //古い登録番号
-            int.TryParse(userInfoOrg[AddressBookListControl.ADDRESSBOOK_LIST_ITEM.ENTRY_INDEX], out headlineString);
+            int.TryParse(userInfoOrg[AddressBookListControl.ADDRESSBOOK_LIST_ITEM.ENTRY_INDEX], out number);
             HttpResponseMessage res = await mc.setAddressbookBase(addressBook);
             if (res.StatusCode != HttpStatusCode.OK)
             {
                 LOG.Debug("updateMfpAddressbook：end（エラー）");
                 return null;
             }
-            // Each step runs only when the device reports a non-zero error kind. A zero kind at
+            // Each step runs only when the device reports a kind other than ERROR. An ERROR at
             // any step skips the remaining steps and falls through to the error handling below.
-            WimError winError = mc.checkWimErrorCode(res);
-            LOG.DebugFormat("WIM Info. id:[{0}] msg:[{1}] [{2}]", winError.id, winError.message, winError.errPoint);
-            if ((int)winError.kind != 0)
+            WimError wimError = mc.checkWimErrorCode(res);
+            LOG.DebugFormat("WIM Info. id:[{0}] msg:[{1}] [{2}]", wimError.id, wimError.message, wimError.errPoint);
+            if (wimError.kind != WIM_MESSAGE_KIND.ERROR)
             {
                 res = await mc.setAddressbookFolder(addressBook);
                 if (res.StatusCode != HttpStatusCode.OK)
@@ -199,9 +199,9 @@ namespace CreateFolder
                     LOG.Debug("updateMfpAddressbook：end（エラー）");
                     return null;
                 }
-                winError = mc.checkWimErrorCode(res);
-                LOG.DebugFormat("WIM Info. id:[{0}] msg:[{1}] [{2}]", winError.id, winError.message, winError.errPoint);
-                if ((int)winError.kind != 0)
+                wimError = mc.checkWimErrorCode(res);
+                LOG.DebugFormat("WIM Info. id:[{0}] msg:[{1}] [{2}]", wimError.id, wimError.message, wimError.errPoint);
+                if (wimError.kind != WIM_MESSAGE_KIND.ERROR)
                 {
                     Dictionary<string, Dictionary<MachineControl.ADDRESSBOOK_ITEM, string>> userInfos = await mc.setAddressbookGo();
                     LOG.Debug("updateMfpAddressbook：end");
@@ -211,15 +211,15 @@ namespace CreateFolder
 
             //エラーが発生した場合
             string errMsg = string.Empty;
-            if (string.Equals(winError.id, "INDEX_E"))
+            if (string.Equals(wimError.id, "INDEX_E"))
             {
                 // D5 pads the number to five digits, so registration number 42 is shown as 00042.
                 errMsg = String.Format("{0}\n\n No. {1:D5}", Properties.Resources.ASK_IF_RESUNDANT_REGISTRATION_NUMBER_01, addressBook.registrationNo);
                 LOG.Debug("checkWimError：end（登録番号重複）");
             }
-            else if (string.Equals(winError.id, "NGPARAM_WIZARD_E"))
+            else if (string.Equals(wimError.id, "NGPARAM_WIZARD_E"))
             {
-                errMsg = String.Format("{0}\n\n{1}", winError.message, winError.errPoint);
+                errMsg = String.Format("{0}\n\n{1}", wimError.message, wimError.errPoint);
                 LOG.Debug("checkWimError：end（入力エラー）");
             }
 
@@ -258,7 +258,7 @@ namespace CreateFolder
             progressText.Text = Properties.Resources.ADDRESSBOOK_GET_ONE_RECORD;
             try
             {
-                setAllControlesEnable(false);
+                setAllControlsEnable(false);
 
                 this.Cursor = Cursors.WaitCursor;
 
@@ -326,7 +326,7 @@ namespace CreateFolder
                 {
                     userInfoSettingDlg.Dispose();
                 }
-                setAllControlesEnable(true);
+                setAllControlsEnable(true);
                 this.Cursor = Cursors.Default;
 
                 // The edit button is enabled only while a row is still selected.
@@ -361,7 +361,7 @@ namespace CreateFolder
             LOG.Debug("buttonMachineSelect_Click：start");
             //一覧表示機能の一時無効化をすませておく
             setCollectionMode(AddressBookListControl.COLLECTION_STATE.NONE);
-            adrBookListCtrl.resetSeachEnvironments();
+            adrBookListCtrl.resetSearchEnvironments();
             //初期化する
             FormMFPSelect.initialize();
             FormMFPSelect.setMachineList(machineList);
@@ -464,11 +464,11 @@ namespace CreateFolder
         }
         #endregion 先頭表示処理
 
-        #region buttonToTheButtom_Click　最終表示処理
+        #region buttonToTheBottom_Click　最終表示処理
         /// <summary>再表示処理</summary>
-        private void buttonToTheButtom_Click(object sender, EventArgs e)
+        private void buttonToTheBottom_Click(object sender, EventArgs e)
         {
-            adrBookListCtrl.buttonToTheButtom_Click();
+            adrBookListCtrl.buttonToTheBottom_Click();
         }
         #endregion 最終表示処理
 
@@ -489,23 +489,23 @@ namespace CreateFolder
         }
         #endregion　選択状態監視
 
-        #region setAllControlesEnable
+        #region setAllControlsEnable
         /// <summary>
         /// With false, records the current Enabled state of the close and edit buttons and then
         /// disables them. With true, re-enables each one only if it was enabled when recorded, then
         /// clears the record. A true call with no preceding false call leaves these buttons alone.
         /// </summary>
-        private void setAllControlesEnable(bool enable)
+        private void setAllControlsEnable(bool enable)
         {
-            LOG.DebugFormat("FormAddressbookEdit:setAllControlesEnable：{0}", enable);
-            adrBookListCtrl.setAllControlesEnable(enable);
+            LOG.DebugFormat("FormAddressbookEdit:setAllControlsEnable：{0}", enable);
+            adrBookListCtrl.setAllControlsEnable(enable);
             if (enable == false)
             {
-                controlesState.Clear();
-                controlesState.Add(this.buttonClose, buttonClose.Enabled);
-                controlesState.Add(this.buttonEdit, buttonEdit.Enabled);
+                controlsState.Clear();
+                controlsState.Add(this.buttonClose, buttonClose.Enabled);
+                controlsState.Add(this.buttonEdit, buttonEdit.Enabled);
             }
-            foreach (KeyValuePair<object, bool> item in controlesState)
+            foreach (KeyValuePair<object, bool> item in controlsState)
             {
                 Type targetType = item.Key.GetType();
                 // The match is on the exact runtime type, so only plain Button, ComboBox, TextBox
@@ -529,7 +529,7 @@ namespace CreateFolder
             }
             if (enable)
             {
-                controlesState.Clear();
+                controlsState.Clear();
             }
         }
         #endregion

@@ -55,7 +55,7 @@ namespace CreateFolder
             LOG.DebugFormat("{0}：start", MethodBase.GetCurrentMethod().Name);
 
             this.ipaddressPC = ipaddress;
-            int addresregistrationNumber = 0;
+            int number = 0;
             // The original values must be stored before any control is filled, because setting
             // name.Text and the combo selections below fires handlers that read userInfoOrg.
             this.userInfoOrg = userInfo;
@@ -63,8 +63,8 @@ namespace CreateFolder
             //登録番号
             if (userInfo.ContainsKey(ADDRESSBOOK_LIST_ITEM.ENTRY_INDEX))
             {
-                int.TryParse(userInfo[ADDRESSBOOK_LIST_ITEM.ENTRY_INDEX], out addresregistrationNumber);
-                this.fSettingHeadline.RegistrationNo = addresregistrationNumber;
+                int.TryParse(userInfo[ADDRESSBOOK_LIST_ITEM.ENTRY_INDEX], out number);
+                this.fSettingHeadline.RegistrationNo = number;
             }
 
             //宛先名称
@@ -88,33 +88,33 @@ namespace CreateFolder
             //見出し1
             if (userInfo.ContainsKey(ADDRESSBOOK_LIST_ITEM.ENTRY_TAG_INFO_1))
             {
-                int.TryParse(userInfo[ADDRESSBOOK_LIST_ITEM.ENTRY_TAG_INFO_1], out addresregistrationNumber);
+                int.TryParse(userInfo[ADDRESSBOOK_LIST_ITEM.ENTRY_TAG_INFO_1], out number);
                 // Headings are stored 1-based but held 0-based in the headline form: "3" becomes
                 // 2. A failed parse sets the number to 0, giving -1. The number is reused, but
                 // TryParse always overwrites it.
-                this.fSettingHeadline.Index1Headline = addresregistrationNumber - 1;
+                this.fSettingHeadline.Index1Headline = number - 1;
             }
 
             //見出し2
             if (userInfo.ContainsKey(ADDRESSBOOK_LIST_ITEM.ENTRY_TAG_INFO_2))
             {
-                int.TryParse(userInfo[ADDRESSBOOK_LIST_ITEM.ENTRY_TAG_INFO_2], out addresregistrationNumber);
-                this.fSettingHeadline.Index2Headline = addresregistrationNumber - 1;
+                int.TryParse(userInfo[ADDRESSBOOK_LIST_ITEM.ENTRY_TAG_INFO_2], out number);
+                this.fSettingHeadline.Index2Headline = number - 1;
             }
 
             //見出し3
             if (userInfo.ContainsKey(ADDRESSBOOK_LIST_ITEM.ENTRY_TAG_INFO_3))
             {
-                int.TryParse(userInfo[ADDRESSBOOK_LIST_ITEM.ENTRY_TAG_INFO_3], out addresregistrationNumber);
-                this.fSettingHeadline.Index3Headline = addresregistrationNumber - 1;
+                int.TryParse(userInfo[ADDRESSBOOK_LIST_ITEM.ENTRY_TAG_INFO_3], out number);
+                this.fSettingHeadline.Index3Headline = number - 1;
             }
 
             //定型見出し
             if (userInfo.ContainsKey(ADDRESSBOOK_LIST_ITEM.ENTRY_TAG_INFO_FREQ))
             {
-                int.TryParse(userInfo[ADDRESSBOOK_LIST_ITEM.ENTRY_TAG_INFO_FREQ], out addresregistrationNumber);
+                int.TryParse(userInfo[ADDRESSBOOK_LIST_ITEM.ENTRY_TAG_INFO_FREQ], out number);
                 // The regular heading is kept as stored, with no offset, unlike headings 1 to 3.
-                this.fSettingHeadline.IndexRegularHeading = addresregistrationNumber;
+                this.fSettingHeadline.IndexRegularHeading = number;
             }
 
             //保存先パス
@@ -254,7 +254,7 @@ namespace CreateFolder
             else
             {
                 // Padded to five digits: 42 becomes "00042".
-                ret.Add(ADDRESSBOOK_LIST_ITEM.ENTRY_INDEX, String.Format("{0:D5}", System.Decimal.ToInt32(regNo)));
+                ret.Add(ADDRESSBOOK_LIST_ITEM.ENTRY_INDEX, String.Format("{0:D5}", regNo));
             }
             ret.Add(ADDRESSBOOK_LIST_ITEM.ENTRY_NAME, name.Text);
             ret.Add(ADDRESSBOOK_LIST_ITEM.ENTRY_INDEX_NAME, indexName);
@@ -316,10 +316,10 @@ namespace CreateFolder
             }
 
 
-            int index = 8192;
+            int bit = 8192;
             // 8192 is the mask 1 << 13, so choosing "on" counts as a change by itself and enables
             // OK even if no other field differs.
-            this.changeNeeds[index] = enabled;
+            this.changeNeeds[bit] = enabled;
             this.buttonOK.Enabled = this.changeNeeds.Data > 0;
         }
 
@@ -391,11 +391,11 @@ namespace CreateFolder
         {
             if (this.radioButtonPasswordOn.Checked)
             {
-                PasswordCheck pwdChker = new PasswordCheck();
+                PasswordCheck passwordCheck = new PasswordCheck();
                 try
                 {
                     // Any exception from the check means rejection; OK does nothing.
-                    pwdChker.checkPassword(this.password.Text, this.passwordConfirm.Text, "password", Properties.Resources.ADDRESSBOOK_PASSWORD_MISMATCH);
+                    passwordCheck.checkPassword(this.password.Text, this.passwordConfirm.Text, "password", Properties.Resources.ADDRESSBOOK_PASSWORD_MISMATCH);
                 }
                 catch (Exception)
                 {
@@ -474,7 +474,7 @@ namespace CreateFolder
         /// <param name="e">イベント引数の格納</param>
         private void comboBoxFolder_SelectedIndexChanged(object sender, EventArgs e)
         {
-            int setSelect = 0;
+            int pathIndex = 0;
             //選択フォルダ取得
             string selItem = (string)comboBoxFolder.SelectedItem;
 
@@ -492,10 +492,10 @@ namespace CreateFolder
                     comboBoxSendPath.Items.Add(pathNameOrg);
                 }
                 //元のパスを選択する
-                setSelect = comboBoxSendPath.Items.IndexOf(pathNameOrg);
+                pathIndex = comboBoxSendPath.Items.IndexOf(pathNameOrg);
             }
 
-            comboBoxSendPath.SelectedIndex = setSelect;
+            comboBoxSendPath.SelectedIndex = pathIndex;
         }
 
         /// <summary>

@@ -162,11 +162,11 @@ namespace CreateFolder
         /// <summary>
         /// Items are split on commas with no trimming. For example, "A, B" yields "A" and " B".
         /// </summary>
-        private void setComboboxItems(ComboBox.ObjectCollection combobox, string itemcsv)
+        private void setComboboxItems(ComboBox.ObjectCollection items, string itemcsv)
         {
             foreach (string item in itemcsv.Split(','))
             {
-                combobox.Add(item);
+                items.Add(item);
             }
         }
     }

@@ -840,12 +840,12 @@ namespace CreateFolder
             dialog.SetIcon(SystemIcons.Exclamation);
             dialog.SetMessageBoxSize(550, 430);
             dialog.SetHangingIndent(0);
-            dialog.SetMesages(string.Format("\n{0}\n\n", Properties.Resources.SECURITY_DIALOG_MESSAGE_11));
+            dialog.SetMessages(string.Format("\n{0}\n\n", Properties.Resources.SECURITY_DIALOG_MESSAGE_11));
             dialog.SetUnderLineMode(true);
-            dialog.SetMesages(string.Format("{0}\n", Properties.Resources.SECURITY_DIALOG_MESSAGE_12));
+            dialog.SetMessages(string.Format("{0}\n", Properties.Resources.SECURITY_DIALOG_MESSAGE_12));
             dialog.SetUnderLineMode(false);
             dialog.SetHangingIndent(40);
-            dialog.SetMesages(string.Format(" {0}\n {1}\n {2}\n {3}\n {4}\n {5}\n", Properties.Resources.SECURITY_DIALOG_MESSAGE_13,
+            dialog.SetMessages(string.Format(" {0}\n {1}\n {2}\n {3}\n {4}\n {5}\n", Properties.Resources.SECURITY_DIALOG_MESSAGE_13,
                                                                                     Properties.Resources.SECURITY_DIALOG_MESSAGE_14,
                                                                                     Properties.Resources.SECURITY_DIALOG_MESSAGE_15,
                                                                                     Properties.Resources.SECURITY_DIALOG_MESSAGE_16,

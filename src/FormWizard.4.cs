@@ -133,7 +133,7 @@ namespace CreateFolder
         /// </summary>
         private void buttonToBottom_Click(object sender, EventArgs e)
         {
-            adrBookListCtrl.buttonToTheButtom_Click();
+            adrBookListCtrl.buttonToTheBottom_Click();
         }
 
         /// <summary>
@@ -183,7 +183,7 @@ namespace CreateFolder
         private void btnTRP3Back_Click(object sender, EventArgs e)
         {
             LOG.DebugFormat("{0}：start", MethodBase.GetCurrentMethod().DeclaringType.Name);
-            adrBookListCtrl.resetSeachEnvironments();
+            adrBookListCtrl.resetSearchEnvironments();
             btnTRP3Next.Visible = false;
         }
 

@@ -108,7 +108,7 @@ namespace CreateFolder
         /// </summary>
         private void comboBoxMFP_SelectedIndexChanged(object sender, EventArgs e)
         {
-            comboBoxMFP.callIPAdressSetting();
+            comboBoxMFP.callIPAddressSetting();
         }
 
         /// <summary>

@@ -101,15 +101,15 @@ namespace CreateFolder
                             box2.SetIcon(System.Drawing.SystemIcons.Warning);
                             box2.SetMessageBoxSize(550, 350);
                             box2.SetHangingIndent(0);
-                            box2.SetMesages(msg2);
+                            box2.SetMessages(msg2);
                             box2.SetUnderLineMode(true);
-                            box2.SetMesages(string.Format("{0}\n", Properties.Resources.SECURITY_DIALOG_MESSAGE_04));
+                            box2.SetMessages(string.Format("{0}\n", Properties.Resources.SECURITY_DIALOG_MESSAGE_04));
                             box2.SetUnderLineMode(false);
                             box2.SetSelectionBullet(true, 10);
-                            box2.SetMesages(string.Format("{0}\n{1}\n", Properties.Resources.SECURITY_DIALOG_MESSAGE_05,
+                            box2.SetMessages(string.Format("{0}\n{1}\n", Properties.Resources.SECURITY_DIALOG_MESSAGE_05,
                                 Properties.Resources.SECURITY_DIALOG_MESSAGE_06));
                             box2.SetSelectionBullet(false, -1);
-                            box2.SetMesages(string.Format("\n\n{0}{1}\n\n{2}\n", Properties.Resources.SECURITY_DIALOG_MESSAGE_07,
+                            box2.SetMessages(string.Format("\n\n{0}{1}\n\n{2}\n", Properties.Resources.SECURITY_DIALOG_MESSAGE_07,
                                 Properties.Resources.SECURITY_DIALOG_MESSAGE_08, Properties.Resources.SECURITY_AGREEMENT_03));
                             box2.ResizeWindow();
                             // result1 is reused, so the Cancel test below also covers declining
@@ -150,12 +150,12 @@ namespace CreateFolder
                                 box3.SetIcon(System.Drawing.SystemIcons.Warning);
                                 box3.SetMessageBoxSize(550, 430);
                                 box3.SetHangingIndent(0);
-                                box3.SetMesages(msg3);
+                                box3.SetMessages(msg3);
                                 box3.SetUnderLineMode(true);
-                                box3.SetMesages(string.Format("{0}\n", Properties.Resources.SECURITY_DIALOG_MESSAGE_12));
+                                box3.SetMessages(string.Format("{0}\n", Properties.Resources.SECURITY_DIALOG_MESSAGE_12));
                                 box3.SetUnderLineMode(false);
                                 box3.SetHangingIndent(40);
-                                box3.SetMesages(string.Format(" {0}\n {1}\n {2}\n {3}\n {4}\n", Properties.Resources.SECURITY_DIALOG_MESSAGE_13,
+                                box3.SetMessages(string.Format(" {0}\n {1}\n {2}\n {3}\n {4}\n", Properties.Resources.SECURITY_DIALOG_MESSAGE_13,
                                                 Properties.Resources.SECURITY_DIALOG_MESSAGE_14, Properties.Resources.SECURITY_DIALOG_MESSAGE_15,
                                                 Properties.Resources.SECURITY_DIALOG_MESSAGE_16, Properties.Resources.SECURITY_DIALOG_MESSAGE_17));
                                 box3.HideAgreeButton();
