@@ -25,11 +25,11 @@ namespace CreateFolder {
 			string dispPath = string.Empty;
 
 			string regHead = ((string)Microsoft.Win32.Registry.GetValue(@"HKEY_LOCAL_MACHINE\SOFTWARE\Microsoft\Windows NT\CurrentVersion\ProfileList", "ProfilesDirectory", "")).Replace(@"\", @"\\");
-			Regex desktopRx = new Regex(@regHead + ".+" + @"\\Desktop");
-			Regex favoriteRx = new Regex(@regHead + ".+" + @"\\Favorites");
-			Regex documentRx = new Regex(@regHead + ".+" + @"\\Documents");
-			Regex downloadRx = new Regex(@regHead + ".+" + @"\\Downloads");
-			Regex pictureRx = new Regex(@regHead + ".+" + @"\\Pictures");
+			Regex desktopRx = new Regex(regHead + ".+" + @"\\Desktop");
+			Regex favoriteRx = new Regex(regHead + ".+" + @"\\Favorites");
+			Regex documentRx = new Regex(regHead + ".+" + @"\\Documents");
+			Regex downloadRx = new Regex(regHead + ".+" + @"\\Downloads");
+			Regex pictureRx = new Regex(regHead + ".+" + @"\\Pictures");
 
 			if (desktopRx.IsMatch(path)) {
 				dispPath = CreateFolder.Properties.Resources.SP_FOLDER_DESKTOP + " (" + path + ")";
@@ -50,8 +50,8 @@ namespace CreateFolder {
 
 		public static string getDesktopDirectory() {
 			string regHead = (string)Microsoft.Win32.Registry.GetValue(@"HKEY_LOCAL_MACHINE\SOFTWARE\Microsoft\Windows NT\CurrentVersion\ProfileList", "ProfilesDirectory", "");
-			string[] nameSprit = WmiManager.GetUserName().Split('\\');
-			string username = nameSprit[nameSprit.Count() - 1];
+			string[] nameParts = WmiManager.GetUserName().Split('\\');
+			string username = nameParts[nameParts.Count() - 1];
 			return System.IO.Path.Combine(regHead, username, @"Desktop"); 
 		}
 
@@ -67,8 +67,8 @@ namespace CreateFolder {
 			return (Control[])alControls.ToArray(typeof(Control));
 		}
 
-		public static void ResetFontToControl(string className, Control[] controles) {
-			foreach (Control ctl in controles) {
+		public static void ResetFontToControl(string className, Control[] controls) {
+			foreach (Control ctl in controls) {
 				ctl.Font = new System.Drawing.Font(CreateFolder.Properties.Resources.FONT, ctl.Font.SizeInPoints, ctl.Font.Style);
 			}
 		}

@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Reflection;
+using System.Security.AccessControl;
 using System.Windows.Forms;
 using System.IO;                //Directory
 using System.Management;        //Win32_Share
@@ -32,7 +33,7 @@ namespace CreateFolder
                 // Both tables are emptied first so a repeated call reflects only the shares
                 // present now.
                 folderTable.Clear();
-                lonlyFolderTable.Clear();
+                missingFolderTable.Clear();
                 using (var mgmt = new ManagementObjectSearcher("SELECT * FROM win32_share"))
                 {
                     var q = mgmt.Get().Cast<ManagementObject>().Select(x => new { Name = x["Name"], Path = x["Path"] });
@@ -50,10 +51,10 @@ namespace CreateFolder
                             LOG.DebugFormat("実体なし # 共有名:{0} パス:{1}", share.Name, share.Path);
                             // A share whose path no longer exists on disk is kept apart, so the
                             // drop-down never offers it but getSharedFolderPath can still resolve
-                            // it when asked with lonly set. Hashtable.Add throws on a duplicate
+                            // it when asked with includeMissing set. Hashtable.Add throws on a duplicate
                             // key; the catch below would then leave both tables only partly
                             // filled.
-                            lonlyFolderTable.Add(share.Name , share.Path);
+                            missingFolderTable.Add(share.Name , share.Path);
                         }
                         else
                         {
@@ -246,7 +247,7 @@ namespace CreateFolder
             string escapedShareName = (shareFolderName ?? string.Empty).Replace("\\", "\\\\").Replace("'", "\\'");
 
             ManagementObjectSearcher Search = new ManagementObjectSearcher("SELECT * FROM Win32_LogicalShareSecuritySetting where Name ='" + escapedShareName + "' ");
-            List<string> excludeUserList = new List<string>();
+            List<string> permittedUsers = new List<string>();
             List<ManagementObject> shareFileSecurities = new List<ManagementObject>();
 
             // The settings are collected once so the query is not re-run for every user in the
@@ -276,26 +277,26 @@ namespace CreateFolder
                         continue;
                     }
 
-                    foreach (ManagementBaseObject DACL in SecurityDescriptor["DACL"] as ManagementBaseObject[])
+                    foreach (ManagementBaseObject ace in SecurityDescriptor["DACL"] as ManagementBaseObject[])
                     {
 
                         try
                         {
-                            ManagementBaseObject Trustee = DACL["Trustee"] as ManagementBaseObject;
-                            Console.WriteLine((Trustee["Domain"] as string) + "\\" + Trustee["Name"] + ": " + DACL["AccessMask"] + " = " + DACL["AceType"]);
+                            ManagementBaseObject Trustee = ace["Trustee"] as ManagementBaseObject;
+                            Console.WriteLine((Trustee["Domain"] as string) + "\\" + Trustee["Name"] + ": " + ace["AccessMask"] + " = " + ace["AceType"]);
                             LOG.DebugFormat("{0}：User Account:{1}@{2} , Access Mask:{3} , AceType:{4}",
                                                 MethodBase.GetCurrentMethod().Name,
                                                 Trustee["Domain"] as string, Trustee["Name"] as string,
-                                                DACL["AccessMask"] as string, DACL["AceType"] as string
+                                                ace["AccessMask"] as string, ace["AceType"] as string
                                             );
 
                             // アクセス権の情報を取得
-                            uint aceType = (uint)DACL["AceType"];
+                            uint aceType = (uint)ace["AceType"];
                             string fullDomainName = (Trustee["Domain"] as string) + "\\" + Trustee["Name"];
 
                             // アクセス権チェック
-                            if ((fullDomainName.Equals(userAccount) && aceType.Equals(0x00)) ||
-                                (fullDomainName.Equals(EVERYONE_ACCOUNT) && aceType.Equals(0x00)))
+                            if ((fullDomainName.Equals(userAccount) && aceType.Equals((uint)AceType.AccessAllowed)) ||
+                                (fullDomainName.Equals(EVERYONE_ACCOUNT) && aceType.Equals((uint)AceType.AccessAllowed)))
                             {
                                 isPermitted = true;
                                 // This break only leaves the ACE loop; the remaining security
@@ -314,11 +315,11 @@ namespace CreateFolder
                 {
                     // The returned list holds only the users the share grants access to, in the
                     // same order as userList.
-                    excludeUserList.Add(userAccount);
+                    permittedUsers.Add(userAccount);
                 }
             }
 
-            return excludeUserList;
+            return permittedUsers;
         }
 
         /// <summary>
@@ -423,7 +424,7 @@ namespace CreateFolder
             LOG.DebugFormat("{0}：end", MethodBase.GetCurrentMethod().Name);
         }
 
-        public string getSharedFolderPath(string sharedFolderName, bool lonly = false)
+        public string getSharedFolderPath(string sharedFolderName, bool includeMissing = false)
         {
             string folderPath = string.Empty;
 
@@ -434,11 +435,11 @@ namespace CreateFolder
             }
             LOG.DebugFormat("{0}：path=[{1}]", MethodBase.GetCurrentMethod().Name, folderPath);
             //実体の有る共有フォルダ以外の場合は
-            if (String.IsNullOrEmpty(folderPath) & lonly)
+            if (String.IsNullOrEmpty(folderPath) & includeMissing)
             {
                 // The Hashtable indexer yields null for a missing key, so the result can be null,
                 // not just empty, when the name is in neither table.
-                folderPath = (string)lonlyFolderTable[sharedFolderName];
+                folderPath = (string)missingFolderTable[sharedFolderName];
                 LOG.DebugFormat("{0}：実体の無いフォルダー path=[{1}]", MethodBase.GetCurrentMethod().Name, folderPath);
             }
             return folderPath;
@@ -447,7 +448,7 @@ namespace CreateFolder
         //** 共有フォルダーテーブル **
         private Hashtable folderTable = new Hashtable();
         //** 共有フォルダーだけど実体のないテーブル **
-        private Hashtable lonlyFolderTable = new Hashtable();
+        private Hashtable missingFolderTable = new Hashtable();
         
         /// <summary>
         /// One logger per class, named after the declaring type.

@@ -42,7 +42,7 @@ namespace CreateFolder
         /// int.MaxValue, which the firewall uses for a rule that covers all profiles. This map is
         /// used only to label the current profile in the log.
         /// </summary>
-        private Dictionary<int, string> profileType2 = new Dictionary<int, string> {
+        private Dictionary<int, string> profileTypeName = new Dictionary<int, string> {
             {1, "DOMAIN"},
             {2, "PRIVATE"},
             {4, "PUBLIC"},
@@ -100,7 +100,7 @@ namespace CreateFolder
             this.Text = Properties.Resources.SECURITY_DLG_CAPTION;
 
             groupBoxShared.Text = Properties.Resources.FORM_SETUP_GROUP_TITLE1;
-            groupBoxPasswordDesabled.Text = Properties.Resources.FORM_SETUP_GROUP_TITLE2;
+            groupBoxPasswordDisabled.Text = Properties.Resources.FORM_SETUP_GROUP_TITLE2;
             groupBoxMessage.Text = Properties.Resources.FORM_SETUP_GROUP_TITLE3;
 
             groupBoxGroup.Text = Properties.Resources.GROUP_THIS_PC_BELONGING;
@@ -156,7 +156,6 @@ namespace CreateFolder
             scope.Connect();
 
             ObjectQuery query = new ObjectQuery("SELECT * FROM Win32_ComputerSystem");
-            string tmp = string.Empty;
 
             using (ManagementObjectSearcher searcher = new ManagementObjectSearcher(scope, query))
             {
@@ -229,7 +228,6 @@ namespace CreateFolder
             SmbOpened = false;
             LOG.InfoFormat("  portNo : {0}", portNo);
 
-            string rname = string.Empty;
             // Each call creates its own firewall policy object through the COM ProgID and
             // enumerates the current rule set at that moment.
             Type tNetFwPolicy2 = Type.GetTypeFromProgID("HNetCfg.FwPolicy2");
@@ -246,7 +244,6 @@ namespace CreateFolder
                 if (protocolName.ContainsKey(rule.Protocol))
                 {
                     LOG.InfoFormat("    Protocol : {0}", protocolName[rule.Protocol]);
-                    rname = protocolName[rule.Protocol];
                 }
 
                 if (rule.Protocol != (int)protocol)
@@ -325,7 +322,6 @@ namespace CreateFolder
 
             //返り値
             bool ret = true;
-            string rname = string.Empty;
             Type tNetFwPolicy2 = Type.GetTypeFromProgID("HNetCfg.FwPolicy2");
             INetFwPolicy2 fwPolicy2 = (INetFwPolicy2)Activator.CreateInstance(tNetFwPolicy2);
 
@@ -357,7 +353,6 @@ namespace CreateFolder
                 if (protocolName.ContainsKey(rule.Protocol))
                 {
                     LOG.InfoFormat("    Protocol : {0}", protocolName[rule.Protocol]);
-                    rname = protocolName[rule.Protocol];
                 }
 
                 if (rule.Protocol != (int)protocol)
@@ -404,7 +399,6 @@ namespace CreateFolder
                     LOG.InfoFormat("    Interfaces : {0}", rule.Interfaces.ToString());
                 }
 
-                NET_FW_ACTION_ act = rule.Action;
                 string title = Properties.Resources.ALERT_NO_PASSWORD_CAPTION;
                 string msg = Properties.Resources.RESTRICTED_CONNECTION_BY_WIN_FW_1_4 +
                              Properties.Resources.RESTRICTED_CONNECTION_BY_WIN_FW_2_4 +
@@ -417,7 +411,7 @@ namespace CreateFolder
                 // Reset on every matching rule. Once the one dialog has been shown, later rules
                 // leave the result as the user's answer, because None is neither OK nor the
                 // no-dialog case.
-                DialogResult diaLogResult = DialogResult.None;
+                DialogResult dialogResult = DialogResult.None;
 
                 // OFF branch: OK gives true, Cancel gives false, and with dialogs suppressed the
                 // result is false.
@@ -425,17 +419,17 @@ namespace CreateFolder
                 {
                     if (!dispDlgFlg && showDlgFlg)
                     {
-                        diaLogResult = MessageBox.Show(msg,
+                        dialogResult = MessageBox.Show(msg,
                                                    title, MessageBoxButtons.OKCancel, MessageBoxIcon.Information);
                         dispDlgFlg = true;
 
-                        if (diaLogResult == DialogResult.Cancel)
+                        if (dialogResult == DialogResult.Cancel)
                         {
                             LOG.InfoFormat("  USER SELECT CANCEL");
                             ret = false;
                         }
                     }
-                    if (diaLogResult == DialogResult.OK)
+                    if (dialogResult == DialogResult.OK)
                     {
                         ret = true;
                     }
@@ -450,17 +444,17 @@ namespace CreateFolder
                     // result is true.
                     if (!dispDlgFlg && showDlgFlg)
                     {
-                        diaLogResult = MessageBox.Show(msg1,
+                        dialogResult = MessageBox.Show(msg1,
                                                    title, MessageBoxButtons.OKCancel, MessageBoxIcon.Information);
                         dispDlgFlg = true;
 
-                        if (diaLogResult == DialogResult.Cancel)
+                        if (dialogResult == DialogResult.Cancel)
                         {
                             LOG.InfoFormat("  USER SELECT CANCEL");
                             ret = false;
                         }
                     }
-                    if (diaLogResult == DialogResult.OK)
+                    if (dialogResult == DialogResult.OK)
                     {
                         ret = true;
                     }
@@ -491,7 +485,6 @@ namespace CreateFolder
             // Tracks whether any enabled matching rule was seen. Without one the port counts as
             // closed even when nothing blocks it.
             bool retOpenPort = false;
-            string rname = string.Empty;
             Type tNetFwPolicy2 = Type.GetTypeFromProgID("HNetCfg.FwPolicy2");
             INetFwPolicy2 fwPolicy2 = (INetFwPolicy2)Activator.CreateInstance(tNetFwPolicy2);
 
@@ -500,13 +493,13 @@ namespace CreateFolder
             // A combined profile value such as 3 (domain+private) is not a key. It falls back to
             // the public label only for the log; filtering below still uses the real
             // CurrentProfileTypes.
-            int nType = (int)fwPolicy2.CurrentProfileTypes;
-            if (!profileType2.ContainsKey(nType))
+            int nType = fwPolicy2.CurrentProfileTypes;
+            if (!profileTypeName.ContainsKey(nType))
             {
                 LOG.ErrorFormat("    Current Type not found. currentType = {0}. set public", nType);
                 nType = 4;
             }
-            LOG.InfoFormat("    Current Type : {0}", profileType2[nType]);
+            LOG.InfoFormat("    Current Type : {0}", profileTypeName[nType]);
             LOG.InfoFormat("  －－－－－－－－－－－－－－－－－－－－－－－－－");
 
             INetFwRules rules = fwPolicy2.Rules;
@@ -526,10 +519,6 @@ namespace CreateFolder
                     continue;
                 }
 
-                if (protocolName.ContainsKey(rule.Protocol))
-                {
-                    rname = protocolName[rule.Protocol];
-                }
 
                 if (rule.Protocol != (int)protocol)
                 {
@@ -574,7 +563,7 @@ namespace CreateFolder
                 }
 
                 LOG.InfoFormat("    Edge : {0}", rule.EdgeTraversal);
-                LOG.InfoFormat("    InterfaceTypes : {0}, CurrentTypeName : {1}", rule.InterfaceTypes, profileType2[nType]);
+                LOG.InfoFormat("    InterfaceTypes : {0}, CurrentTypeName : {1}", rule.InterfaceTypes, profileTypeName[nType]);
                 LOG.InfoFormat("    Grouping : {0}", rule.Grouping);
 
                 if (rule.Interfaces != null)
@@ -605,15 +594,15 @@ namespace CreateFolder
                 // only settings the user can change are listed.
                 DialogResult res = MessageBox.Show(Properties.Resources.CONFIRM_IMPLEMENT_SETTING_SECURE + "\n" +
                                                     Properties.Resources.SETTING_CONTENTS + "\n" +
-                                                    setMessagePCGroup() + setMessageSMBReceive(),
+                                                    getMessagePCGroup() + getMessageSMBReceive(),
                                                     Properties.Resources.CONFIRM_SECURITY_SETTING_CAPTION,
                                                     MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                 LOG.InfoFormat("{0}：{1}{2}{3}{4}{5}",
                                MethodBase.GetCurrentMethod().Name,
                                "\n********************************\n",
                                "以下の内容で設定しますか？\n\n",
-                               setMessagePCGroup(),
-                               setMessageSMBReceive(),
+                               getMessagePCGroup(),
+                               getMessageSMBReceive(),
                                "\n********************************\n");
 
                 if (res == DialogResult.No)
@@ -745,7 +734,7 @@ namespace CreateFolder
         /// PC グループに使われているラベルを設定して返します.
         /// </summary>
         /// <returns></returns>
-        private string setMessagePCGroup()
+        private string getMessagePCGroup()
         {
             string res = string.Empty;
             // Returns an empty string when the group radios are disabled, so the section is left
@@ -774,7 +763,7 @@ namespace CreateFolder
         /// SMBラベルを設定して返します.
         /// </summary>
         /// <returns></returns>
-        private string setMessageSMBReceive()
+        private string getMessageSMBReceive()
         {
             string res = string.Empty;
 
@@ -888,7 +877,7 @@ namespace CreateFolder
         private Label labelUserCaption;
         private Label labelGroupName;
         private Label labelMessage;
-        private GroupBox groupBoxPasswordDesabled;
+        private GroupBox groupBoxPasswordDisabled;
         private Label labelSharedWarning;
         private Button buttonEnter;
         private GroupBox groupBoxMessage;
@@ -907,7 +896,7 @@ namespace CreateFolder
             this.label_WarningMessage = new Label();
             this.groupBoxMessage = new GroupBox();
             this.labelMessage = new Label();
-            this.groupBoxPasswordDesabled = new GroupBox();
+            this.groupBoxPasswordDisabled = new GroupBox();
             this.labelSharingWarning = new Label();
             this.labelSharingInfo = new Label();
             this.labelNonPasswordWarning = new Label();
@@ -925,7 +914,7 @@ namespace CreateFolder
             this.buttonEnter = new Button();
             this.panel3.SuspendLayout();
             this.groupBoxMessage.SuspendLayout();
-            this.groupBoxPasswordDesabled.SuspendLayout();
+            this.groupBoxPasswordDisabled.SuspendLayout();
             this.groupBoxShared.SuspendLayout();
             this.groupBoxGroup.SuspendLayout();
             this.SuspendLayout();
@@ -954,7 +943,7 @@ namespace CreateFolder
             // 
             this.panel3.Controls.Add(this.label_WarningMessage);
             this.panel3.Controls.Add(this.groupBoxMessage);
-            this.panel3.Controls.Add(this.groupBoxPasswordDesabled);
+            this.panel3.Controls.Add(this.groupBoxPasswordDisabled);
             this.panel3.Controls.Add(this.labelSharedWarning);
             this.panel3.Controls.Add(this.groupBoxShared);
             this.panel3.Controls.Add(this.labelGroupName);
@@ -992,19 +981,19 @@ namespace CreateFolder
             this.labelMessage.TabIndex = 13;
             this.labelMessage.Text = "label2";
             // 
-            // groupBoxPasswordDesabled
+            // groupBoxPasswordDisabled
             // 
-            this.groupBoxPasswordDesabled.Controls.Add(this.labelSharingWarning);
-            this.groupBoxPasswordDesabled.Controls.Add(this.labelSharingInfo);
-            this.groupBoxPasswordDesabled.Controls.Add(this.labelNonPasswordWarning);
-            this.groupBoxPasswordDesabled.Controls.Add(this.buttonNonPasswordConfig);
-            this.groupBoxPasswordDesabled.Controls.Add(this.labelPasswordWarning);
-            this.groupBoxPasswordDesabled.Location = new Point(21, 121);
-            this.groupBoxPasswordDesabled.Name = "groupBoxPasswordDesabled";
-            this.groupBoxPasswordDesabled.Size = new Size(473, 244);
-            this.groupBoxPasswordDesabled.TabIndex = 12;
-            this.groupBoxPasswordDesabled.TabStop = false;
-            this.groupBoxPasswordDesabled.Text = "No password agreements";
+            this.groupBoxPasswordDisabled.Controls.Add(this.labelSharingWarning);
+            this.groupBoxPasswordDisabled.Controls.Add(this.labelSharingInfo);
+            this.groupBoxPasswordDisabled.Controls.Add(this.labelNonPasswordWarning);
+            this.groupBoxPasswordDisabled.Controls.Add(this.buttonNonPasswordConfig);
+            this.groupBoxPasswordDisabled.Controls.Add(this.labelPasswordWarning);
+            this.groupBoxPasswordDisabled.Location = new Point(21, 121);
+            this.groupBoxPasswordDisabled.Name = "groupBoxPasswordDisabled";
+            this.groupBoxPasswordDisabled.Size = new Size(473, 244);
+            this.groupBoxPasswordDisabled.TabIndex = 12;
+            this.groupBoxPasswordDisabled.TabStop = false;
+            this.groupBoxPasswordDisabled.Text = "No password agreements";
             // 
             // labelSharingWarning
             // 
@@ -1184,8 +1173,8 @@ namespace CreateFolder
             this.panel3.ResumeLayout(false);
             this.panel3.PerformLayout();
             this.groupBoxMessage.ResumeLayout(false);
-            this.groupBoxPasswordDesabled.ResumeLayout(false);
-            this.groupBoxPasswordDesabled.PerformLayout();
+            this.groupBoxPasswordDisabled.ResumeLayout(false);
+            this.groupBoxPasswordDisabled.PerformLayout();
             this.groupBoxShared.ResumeLayout(false);
             this.groupBoxShared.PerformLayout();
             this.groupBoxGroup.ResumeLayout(false);

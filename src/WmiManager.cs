@@ -13,9 +13,9 @@ namespace CreateFolder
 
             // Only the first instance with a non-null UserName is used; Win32_ComputerSystem
             // normally returns a single row.
-            foreach (ManagementObject currentLogonUser in WMIGetter("SELECT * FROM Win32_ComputerSystem"))
+            foreach (ManagementObject computerSystem in WMIGetter("SELECT * FROM Win32_ComputerSystem"))
             {
-                Object myUserName = currentLogonUser["UserName"];
+                Object myUserName = computerSystem["UserName"];
                 // UserName is null when no one is logged on interactively, such as over a remote
                 // desktop session or under a service account.
                 if (myUserName != null)

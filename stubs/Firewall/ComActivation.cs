@@ -1,9 +1,9 @@
 // Stands in, for the non-Windows build only, for COM activation of the firewall policy
-// (Type.GetTypeFromProgID / Activator.CreateInstance at FormSetup.cs:235, 329, 495), which Mono
+// (Type.GetTypeFromProgID / Activator.CreateInstance in FormSetup.cs), which Mono
 // does not support. Compiled into CreateFolder itself (see src/CreateFolder.csproj): in the
 // namespace CreateFolder these names are found before System's, so FormSetup.cs stays as it is
 // and gets the stand-in policy (stubs/Firewall/FwPolicy2.cs) for "HNetCfg.FwPolicy2".
-// The other use of the simple name Type in the namespace (FormAddressBookEdit.cs:510,
+// The other use of the simple name Type in the namespace (FormAddressBookEdit.setAllControlsEnable,
 // "Type t = o.GetType(); t == typeof(...)") works through the conversions to and from System.Type.
 namespace CreateFolder
 {

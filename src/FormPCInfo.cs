@@ -23,7 +23,7 @@ namespace CreateFolder
         private static readonly ILog LOG = LogManager.GetLogger(MethodBase.GetCurrentMethod().DeclaringType);
         /// <summary>パソコン情報コンポーネントオブジェクト</summary>
         /// <remarks>※最優先に初期化すること</remarks>
-        private static FormPCInfo f = null;
+        private static FormPCInfo instance = null;
 
         /// <summary>パソコン名</summary>
         private  string computerName=string.Empty;
@@ -81,15 +81,15 @@ namespace CreateFolder
 
             // The form is created once and kept for the life of the process. Every call re-runs
             // GetPCInfo, so each display shows freshly queried values.
-            if (f == null)
+            if (instance == null)
             {
-                f = new FormPCInfo();
+                instance = new FormPCInfo();
             }
             //プロパティ情報を更新
-            f.GetPCInfo();
+            instance.GetPCInfo();
 
             LOG.Debug(string.Format("{0}：end",MethodBase.GetCurrentMethod().Name));
-            return f;
+            return instance;
         }
 
         /// <summary>
@@ -115,28 +115,28 @@ namespace CreateFolder
 
             var networkSettings = WmiManager.WMIGetter("SELECT * FROM Win32_NetworkAdapterConfiguration");
 
-            uint minVal = uint.MaxValue;
+            uint minMetric = uint.MaxValue;
             int ipAdapters = 0;
-            foreach(ManagementObject strObj in networkSettings)
+            foreach(ManagementObject adapterConfig in networkSettings)
             {
                 //接続の優先順に並んでいるので、最優先にあるものを選択する
                 //	(IPConnectionMetric="0")　　【有線LAN　ETHERNET / 無線LAN WIRELESS】
                 //	(IPConnectionMetric="30")	【Tethering/USBネットワーク】
                 //	(IPConnectionMetric="35")	【HNS（ホストネットワークサージス）】
-                if ((uint)(strObj["IPConnectionMetric"] ?? uint.MaxValue) < minVal)
+                if ((uint)(adapterConfig["IPConnectionMetric"] ?? uint.MaxValue) < minMetric)
                 {
-                    minVal = (uint)strObj["IPConnectionMetric"];
+                    minMetric = (uint)adapterConfig["IPConnectionMetric"];
                     //IPアドレスを取得する
-                    IPAddress = GetStrConvertedArray(strObj["IPAddress"],0);
+                    IPAddress = GetArrayItem(adapterConfig["IPAddress"],0);
                     //サブネットマスクを取得する
-                    SubNetMask = GetStrConvertedArray(strObj["IPSubnet"], 0);
+                    SubNetMask = GetArrayItem(adapterConfig["IPSubnet"], 0);
                     //ゲートウェイを取得する
-                    GateWay = GetStrConvertedArray(strObj["DefaultIPGateway"], 0);
+                    GateWay = GetArrayItem(adapterConfig["DefaultIPGateway"], 0);
                     //MACアドレスのサンプル
-                    Console.WriteLine("MACAddr = " + strObj["MACAddress"]);
+                    Console.WriteLine("MACAddr = " + adapterConfig["MACAddress"]);
 
                     //DHCP有効性を取得する
-                    if((strObj["DHCPEnabled"] ?? string.Empty).ToString().Equals("True"))
+                    if((adapterConfig["DHCPEnabled"] ?? string.Empty).ToString().Equals("True"))
                     {
                         DHCP=CreateFolder.Properties.Resources.ENABLED;
                     }
@@ -209,7 +209,7 @@ namespace CreateFolder
         /// <param name="obj"></param>
         /// <param name="index"></param>
         /// <returns></returns>
-        private string GetStrConvertedArray(object obj, int index)
+        private string GetArrayItem(object obj, int index)
         {
             // A WMI array property that is absent comes back as null and is shown as empty text.
             if (obj == null)
@@ -236,9 +236,9 @@ namespace CreateFolder
         {
             // Reports whether the SMB port 445 is open for inbound TCP. A false result from
             // getPortState maps to DO_NOT and a true result to DO_DO.
-            FormSetup form_s = new FormSetup();
+            FormSetup formSetup = new FormSetup();
 
-            if (!form_s.getPortState(Microsoft.TeamFoundation.Build.Common.NET_FW_RULE_DIRECTION_.NET_FW_RULE_DIR_IN, 445, Microsoft.TeamFoundation.Common.NET_FW_IP_PROTOCOL_.NET_FW_IP_PROTOCOL_TCP))
+            if (!formSetup.getPortState(Microsoft.TeamFoundation.Build.Common.NET_FW_RULE_DIRECTION_.NET_FW_RULE_DIR_IN, 445, Microsoft.TeamFoundation.Common.NET_FW_IP_PROTOCOL_.NET_FW_IP_PROTOCOL_TCP))
             {
                 return CreateFolder.Properties.Resources.DO_NOT;
             }
@@ -370,14 +370,14 @@ namespace CreateFolder
             System.IO.StringReader sr = new System.IO.StringReader(parameters);
             while (true)
             {
-                string outRead = sr.ReadLine();
-                if (outRead == null)
+                string line = sr.ReadLine();
+                if (line == null)
                 {
                     break;
                 }
 
                 //見つけて取る
-                string[] items = outRead.Split(':');
+                string[] items = line.Split(':');
                 // The name before the first ':' must match exactly after trimming. If several
                 // lines match, the last one wins. Only the text up to the next ':' is kept as the
                 // value.
