@@ -59,9 +59,9 @@ namespace CreateFolder
         private readonly string XPATH_ADDR_LIST_TITLE_NUM_LIMITATION = "table/tr/td/table/tr/td/div/font";
 
         private readonly string XPATH_ADDRESSBOOK_TITLE = "//*/div[@class='listTitle']/font";
-        private readonly string XPATH_ADDRESSBOOK_SERACH_FILTERED = "//*/table[@class='reportListCommon']/tr";
+        private readonly string XPATH_ADDRESSBOOK_SEARCH_FILTERED = "//*/table[@class='reportListCommon']/tr";
 
-        private readonly string XPATH_SERACH_FILTER = "//*/select[@name='searchItemIn']";
+        private readonly string XPATH_SEARCH_FILTER = "//*/select[@name='searchItemIn']";
 
         private readonly string XPATH_NUM_USERS = "//*/span[@id='span_numOfUsers']";
         private readonly string XPATH_NUM_GROUPS = "//*/span[@id='span_numOfGroups']";
@@ -278,7 +278,7 @@ namespace CreateFolder
                 var webBaseUri = new Uri(baseAddressStr);
                 foreach (var header in response.Headers.GetValues("Set-Cookie").ToList())
                 {
-                    if (header.ToString().IndexOf("risessionid") != -1)
+                    if (header.IndexOf("risessionid") != -1)
                     {
                         cookieContainer.Add(webBaseUri, new Cookie("risessionid", header.Split('=', ';')[1], "/"));
                         break;
@@ -395,22 +395,22 @@ namespace CreateFolder
             return MACHINE_CONTROL_RESULT.SUCCESS;
         }
 
-        private async Task<HttpResponseMessage> winLogin(
+        private async Task<HttpResponseMessage> wimLogin(
             HttpClient client,
             SettingItemsSetupAddress setting)
         {
             // サーバ上に直接書き込まれるのでエンコードしておく
-            Base64String counter = new Base64String("shift_jis");
-            String enco_userName = counter.Encode(setting.adminName);
-            String enco_passWord = counter.Encode(setting.passwd);
+            Base64String base64String = new Base64String("shift_jis");
+            String encodedUserName = base64String.Encode(setting.adminName);
+            String encodedPassword = base64String.Encode(setting.passwd);
             String printValues = string.Empty;
 
 
             var stringParams = new Dictionary<string,string>() {
                 {"userid_work", ""},
-                {"userid", enco_userName},
+                {"userid", encodedUserName},
                 {"password_work", ""},
-                {"password", enco_passWord} };
+                {"password", encodedPassword} };
             foreach (KeyValuePair<string, string> parameter in stringParams)
             {
                 printValues+= string.Format("\n    {0}:****", parameter.Key);
@@ -442,7 +442,7 @@ namespace CreateFolder
                 String responseBodyAsText3 = responseBodyAsText2.Substring(foundIndex + 1);
                 int endIndex = responseBodyAsText3.IndexOf(stringToFindErrLast);
                 responseBodyAsText3 = responseBodyAsText3.Substring(0, endIndex);
-                responseBodyAsText3 = removaTag(responseBodyAsText3);
+                responseBodyAsText3 = removeTags(responseBodyAsText3);
                 LOG.InfoFormat("WIM ログインエラー :{0}", responseBodyAsText3);
 
                 // WIM 指定時間以内に複数のHTTPリクエストがあると、ログインエラーや接続エラーが発生
@@ -793,7 +793,7 @@ namespace CreateFolder
         private async Task<string[]> setAddressBook(HttpClient client, SettingItemsSetupAddress setting, string wimStr, string entryIndexInStr)
         {
 
-            var responseUpdateAddress = new[] {
+            var updateAddressParams = new[] {
                 new KeyValuePair<string, string>("inputSpecifyModeIn", "WRITE"),
                 new KeyValuePair<string, string>("listUpdateIn", "UPDATE"),
                 new KeyValuePair<string, string>("wimToken", wimStr),
@@ -834,7 +834,7 @@ namespace CreateFolder
             string uriSaveUser = string.Format(URI_FORMAT_ADDR_SET_USER, baseAddressStr, machineLang);
             LOG.InfoFormat("{0}：WIM アドレス帳登録 07.リクエスト:\nURI:{1}\nwimStr:{2}\nentryIndexInStr:{3}\naddressName:{4}\nauthUserName:{5}\nfolderPath:{6}",
                 MethodBase.GetCurrentMethod().DeclaringType.Name, uriSaveUser, wimStr, entryIndexInStr, setting.addressName, setting.authUserName, setting.folderPath);
-            HttpResponseMessage responseUpdateAddress2 = await postAsync("アドレス帳登録！", client, uriSaveUser, responseUpdateAddress);
+            HttpResponseMessage responseUpdateAddress2 = await postAsync("アドレス帳登録！", client, uriSaveUser, updateAddressParams);
             string responseBodyAsText2 = responseUpdateAddress2.Content.ReadAsStringAsync().Result;
             LOG.InfoFormat("{0}：WIM 07.アドレス帳登録 レスポンス:\n{1}",
                 MethodBase.GetCurrentMethod().DeclaringType.Name, responseBodyAsText2);
@@ -850,26 +850,26 @@ namespace CreateFolder
                 String errMessage = string.Empty;
                 int foundIndex = responseBodyAsText2.IndexOf(stringToFindErr);
                 String responseBodyAsText3 = responseBodyAsText2.Substring(foundIndex + stringToFindErr.Length);
-                String responBodyAsText4 = responseBodyAsText3;
+                String responseBodyAsText4 = responseBodyAsText3;
                 int endIndex = responseBodyAsText3.IndexOf(stringToFindErrLast);
                 responseBodyAsText3 = responseBodyAsText3.Substring(0, endIndex);
-                responseBodyAsText3 = removaTag(responseBodyAsText3);
+                responseBodyAsText3 = removeTags(responseBodyAsText3);
 
-                foundIndex = responBodyAsText4.IndexOf(stringToFindErr);
-                responBodyAsText4 = responBodyAsText4.Substring(foundIndex + stringToFindErr.Length);
-                endIndex = responBodyAsText4.IndexOf(stringToFindErrLast);
-                responBodyAsText4 = responBodyAsText4.Substring(0, endIndex);
-                responBodyAsText4 = removaTag(responBodyAsText4);
-                LOG.InfoFormat("WIM アドレス帳登録 " + responseBodyAsText3 + ":" + responBodyAsText4);
+                foundIndex = responseBodyAsText4.IndexOf(stringToFindErr);
+                responseBodyAsText4 = responseBodyAsText4.Substring(foundIndex + stringToFindErr.Length);
+                endIndex = responseBodyAsText4.IndexOf(stringToFindErrLast);
+                responseBodyAsText4 = responseBodyAsText4.Substring(0, endIndex);
+                responseBodyAsText4 = removeTags(responseBodyAsText4);
+                LOG.InfoFormat("WIM アドレス帳登録 " + responseBodyAsText3 + ":" + responseBodyAsText4);
 
                 // WIM 指定時間以内に複数のHTTPリクエストがあると、ログインエラーや接続エラーが発生
-                if (responBodyAsText4.IndexOf(Resources.ERR_MSG_WIM_BUSY) > 0)
+                if (responseBodyAsText4.IndexOf(Resources.ERR_MSG_WIM_BUSY) > 0)
                 {
                     errMessage = Resources.LOGIN_ERROR_MSG_2_5;
                 }
                 else
                 {
-                    errMessage = responBodyAsText4;
+                    errMessage = responseBodyAsText4;
                 }
                 throw new System.Exception(errMessage);
             }
@@ -988,7 +988,7 @@ namespace CreateFolder
         /// </summary>
         /// <param name="value"></param>
         /// <returns></returns>
-        private String removaTag(string value)
+        private String removeTags(string value)
         {
             var removeString = new string[]
             {
@@ -1268,12 +1268,12 @@ namespace CreateFolder
             string[] result = response.Content.ReadAsStringAsync().Result.Replace("[", "").Replace("]", "").Split(',');
             int ix = 0;
             int.TryParse(result[0], out ix);
-            WimError errMsg = wimErrorTable[ix];
+            WimError wimError = wimErrorTable[ix];
             if (result.Length > 1)
             {
-                errMsg.errPoint = result[1];
+                wimError.errPoint = result[1];
             }
-            return errMsg;
+            return wimError;
         }
 
         /// <summary>
@@ -1409,7 +1409,7 @@ namespace CreateFolder
                 応答 response を review して
                 認証エラーがあれば、認証情報の入力を促してリトライ
             **/
-            var response = await winLogin(client, setting);
+            var response = await wimLogin(client, setting);
             if (stop_addressbook_collection)
             {
                 LOG.DebugFormat("{0}:中断", MethodBase.GetCurrentMethod().DeclaringType.Name);
@@ -1528,7 +1528,7 @@ namespace CreateFolder
             updateProgressBar(Resources.PROGRESS_MESSAGE_2, true, true);
             foreach (var header in setCookie)
             {
-                if (header.ToString().IndexOf("risessionid") != -1)
+                if (header.IndexOf("risessionid") != -1)
                 {
                     cookieContainer.Add(webBaseUri, new Cookie("risessionid", header.Split('=', ';')[1], "/"));
                     break;
@@ -1696,8 +1696,8 @@ namespace CreateFolder
             {
                 if (ex.Status == WebExceptionStatus.ProtocolError)
                 {
-                    HttpWebResponse e = (HttpWebResponse)ex.Response;
-                    LOG.ErrorFormat("Uri:{0} HttpStatusCode:{1} Description{2}", e.ResponseUri, e.StatusCode, e.StatusDescription);
+                    HttpWebResponse errorResponse = (HttpWebResponse)ex.Response;
+                    LOG.ErrorFormat("Uri:{0} HttpStatusCode:{1} Description{2}", errorResponse.ResponseUri, errorResponse.StatusCode, errorResponse.StatusDescription);
                 }
                 LOG.Error(ex.Message);
             }
@@ -1811,20 +1811,20 @@ namespace CreateFolder
                 var webBaseUri = new Uri(baseAddressStr);
                 foreach (var header in response.Headers.GetValues("Set-Cookie").ToList())
                 {
-                    if (header.ToString().IndexOf("risessionid") != -1)
+                    if (header.IndexOf("risessionid") != -1)
                     {
                         cookieContainer.Add(webBaseUri, new Cookie("risessionid", header.Split('=', ';')[1], "/"));
                         break;
                     }
                 }
 
-                totalLines = getRegistrationNumber(htmlDoc);
+                totalLines = getTotalEntryCount(htmlDoc);
                 if(!createColumnList(htmlDoc, true))
                 {
                     //マシンのアドレス帳にフォルダー欄が無ければ追加する。
                     LOG.InfoFormat("{0}：WIMにフォルダー欄が無いので追加します。", MethodBase.GetCurrentMethod().DeclaringType.Name);
-                    bool noFolderDisplay = await getWimDisplayItem();
-                    if (!noFolderDisplay)
+                    bool folderDisplayed = await getWimDisplayItem();
+                    if (!folderDisplayed)
                     {
                         await changeDisplayItem(true);
                         // 列情報を改めて取得する処理
@@ -1940,8 +1940,7 @@ namespace CreateFolder
             try
             {
                 int totalLines = 0;
-                string resultMessage = await getAddressBookTotalLines(info);
-                resultMsg = resultMessage;
+                resultMsg = await getAddressBookTotalLines(info);
                 if (!int.TryParse(resultMsg, out totalLines))
                 {
                     totalLines = 0;
@@ -2007,7 +2006,7 @@ namespace CreateFolder
         /// 住所録一覧を取得する。
         /// </summary>
         public async Task<String> getAddressBookFilteredOnePage(int getLines, int page, int totalLines,
-            Dictionary<string, Dictionary<ADDRESSBOOK_ITEM, string>> addressBookTable, string serchWay, string searchData)
+            Dictionary<string, Dictionary<ADDRESSBOOK_ITEM, string>> addressBookTable, string searchWay, string searchData)
         {
             LOG.DebugFormat("{0}：start", MethodBase.GetCurrentMethod().DeclaringType.Name);
             String resultMsg = string.Empty;
@@ -2015,7 +2014,7 @@ namespace CreateFolder
             try
             {
                 var response = await getAddressListFiltered(
-                    client, getLines, totalLines, page, serchWay, searchData, addressBookTable);
+                    client, getLines, totalLines, page, searchWay, searchData, addressBookTable);
                 string responseBodyAsText = response.Content.ReadAsStringAsync().Result;
                 HtmlDocument htmlDoc = new HtmlDocument();
                 htmlDoc.LoadHtml(responseBodyAsText);
@@ -2251,21 +2250,21 @@ namespace CreateFolder
             return addressBookTable;
         }
 
-        private int getRegistrationNumber(HtmlDocument htmlDoc)
+        private int getTotalEntryCount(HtmlDocument htmlDoc)
         {
             LOG.InfoFormat("{0}：start", MethodBase.GetCurrentMethod().Name);
 
-            int nUsers, ngGroups;
+            int nUsers, nGroups;
             int.TryParse(htmlSelectNodes(htmlDoc, XPATH_NUM_USERS)[0].InnerText, out nUsers);
-            int.TryParse(htmlSelectNodes(htmlDoc, XPATH_NUM_GROUPS)[0].InnerText, out ngGroups);
+            int.TryParse(htmlSelectNodes(htmlDoc, XPATH_NUM_GROUPS)[0].InnerText, out nGroups);
 
-            LOG.InfoFormat("{0}：end {1} users, {2} groups", MethodBase.GetCurrentMethod().Name, nUsers, ngGroups);
-            return nUsers + ngGroups;
+            LOG.InfoFormat("{0}：end {1} users, {2} groups", MethodBase.GetCurrentMethod().Name, nUsers, nGroups);
+            return nUsers + nGroups;
         }
 
         private string getCurrentPage(HtmlDocument htmlDoc)
         {
-            return htmlSelectNodes(htmlDoc,XPATH_WIM_CURRENT_PAGE)[0].InnerText.ToString();
+            return htmlSelectNodes(htmlDoc,XPATH_WIM_CURRENT_PAGE)[0].InnerText;
         }
 
         private bool createColumnList(HtmlDocument htmlDoc, bool fullMode)
@@ -2400,11 +2399,9 @@ namespace CreateFolder
             LOG.DebugFormat("メンテナンス リクエスト {0}", uriMntnce);
 
             HttpResponseMessage response = await postAsync("", client, uriMntnce, stringParams);
-
-            HttpResponseMessage responseFolder = response;
             LOG.DebugFormat("メンテナンス レスポンス [ {0} ]\n{1}",
-                responseFolder.StatusCode, responseFolder.Content.ReadAsStringAsync().Result);
-            string responseBodyAsText = responseFolder.Content.ReadAsStringAsync().Result;
+                response.StatusCode, response.Content.ReadAsStringAsync().Result);
+            string responseBodyAsText = response.Content.ReadAsStringAsync().Result;
             checkWimErrorExist(responseBodyAsText);
 
             LOG.InfoFormat("{0}：end", MethodBase.GetCurrentMethod().DeclaringType.Name);
@@ -2416,7 +2413,7 @@ namespace CreateFolder
             LOG.InfoFormat("{0}：start", MethodBase.GetCurrentMethod().Name);
 
             searchForList.Clear();
-            foreach (var tag in htmlSelectNodes(htmlDoc, XPATH_SERACH_FILTER)[0].ChildNodes)
+            foreach (var tag in htmlSelectNodes(htmlDoc, XPATH_SEARCH_FILTER)[0].ChildNodes)
             {
                 if (string.Equals("option", tag.Name))
                 {
@@ -2516,7 +2513,7 @@ namespace CreateFolder
                     title.Add(item.InnerText);
                 }
                 // data filtered
-                foreach (HtmlNode addressRow in htmlSelectNodes(htmlDoc, XPATH_ADDRESSBOOK_SERACH_FILTERED))
+                foreach (HtmlNode addressRow in htmlSelectNodes(htmlDoc, XPATH_ADDRESSBOOK_SEARCH_FILTERED))
                 {
                     if (!addressRow.HasAttributes)
                     {
@@ -2593,7 +2590,7 @@ namespace CreateFolder
         }
 
         // WIM に logout.cgi を発行
-        public async Task<HttpResponseMessage> winLogout()
+        public async Task<HttpResponseMessage> wimLogout()
         {
             string uriLogout = string.Format(URI_FORMAT_LOGOUT, baseAddressStr, machineLang);
             LOG.InfoFormat("{0}：start WIM 02.ログアウト リクエスト:\nURI:{1}",
