@@ -98,7 +98,7 @@ namespace CreateFolder{
             linkLabelP7HelpRegist = new System.Windows.Forms.LinkLabel();
             panel22 = new System.Windows.Forms.Panel();
             labelP7Report = new System.Windows.Forms.Label();
-            labelP7finsh = new System.Windows.Forms.LinkLabel();
+            labelP7Finish = new System.Windows.Forms.LinkLabel();
             pictureBox7 = new System.Windows.Forms.PictureBox();
             labelP7Head = new System.Windows.Forms.Label();
             labelP7_ReportTitle = new System.Windows.Forms.Label();
@@ -254,7 +254,7 @@ namespace CreateFolder{
             btnP5Cancel = new CancelButton();
             btnP5Back = new BackButton();
             btnP5Execute = new NextButton();
-            btnP6Excecute = new NextButton();
+            btnP6Execute = new NextButton();
             btnP7Top = new NextButton();
             btnP7End = new EndButton();
             btnTRP2Back = new BackButtonTroubleShoot();
@@ -533,7 +533,7 @@ namespace CreateFolder{
             this.cmbP4FolderPath.Name = "cmbP4FolderPath";
             this.cmbP4FolderPath.Size = new System.Drawing.Size(314, 20);
             this.cmbP4FolderPath.TabIndex = 17;
-            this.cmbP4FolderPath.SelectedIndexChanged += new System.EventHandler(this.cmbP4FolderPass_SelectedIndexChanged);
+            this.cmbP4FolderPath.SelectedIndexChanged += new System.EventHandler(this.cmbP4FolderPath_SelectedIndexChanged);
             // 
             // labelP4ConnectCheck
             // 
@@ -581,8 +581,8 @@ namespace CreateFolder{
             this.textP4Destination.Name = "textP4Destination";
             this.textP4Destination.Size = new System.Drawing.Size(314, 19);
             this.textP4Destination.TabIndex = 15;
-            this.textP4Destination.Enter += new System.EventHandler(this.textP4AddressName_Enter);
-            this.textP4Destination.Leave += new System.EventHandler(this.textP4AddressName_Leave);
+            this.textP4Destination.Enter += new System.EventHandler(this.textP4Destination_Enter);
+            this.textP4Destination.Leave += new System.EventHandler(this.textP4Destination_Leave);
             // 
             // pictureBox4
             // 
@@ -729,8 +729,8 @@ namespace CreateFolder{
             this.textBoxP3PassConfirm.PasswordChar = '*';
             this.textBoxP3PassConfirm.Size = new System.Drawing.Size(388, 19);
             this.textBoxP3PassConfirm.TabIndex = 11;
-            this.textBoxP3PassConfirm.Enter += new System.EventHandler(this.textBox4PassConfirm_Enter);
-            this.textBoxP3PassConfirm.Leave += new System.EventHandler(this.textBox4PassConfirm_Leave);
+            this.textBoxP3PassConfirm.Enter += new System.EventHandler(this.textBoxP3PassConfirm_Enter);
+            this.textBoxP3PassConfirm.Leave += new System.EventHandler(this.textBoxP3PassConfirm_Leave);
             // 
             // textBoxP3Pass
             // 
@@ -740,8 +740,8 @@ namespace CreateFolder{
             this.textBoxP3Pass.PasswordChar = '*';
             this.textBoxP3Pass.Size = new System.Drawing.Size(388, 19);
             this.textBoxP3Pass.TabIndex = 10;
-            this.textBoxP3Pass.Enter += new System.EventHandler(this.textBoxP4Pass_Enter);
-            this.textBoxP3Pass.Leave += new System.EventHandler(this.textBoxP4Pass_Leave);
+            this.textBoxP3Pass.Enter += new System.EventHandler(this.textBoxP3Pass_Enter);
+            this.textBoxP3Pass.Leave += new System.EventHandler(this.textBoxP3Pass_Leave);
             // 
             // labelP3_Password
             // 
@@ -1223,7 +1223,7 @@ namespace CreateFolder{
             this.panel_P6_2.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.panel_P6_2.Controls.Add(this.progressBar1);
             this.panel_P6_2.Controls.Add(this.labelP6Execute);
-            this.panel_P6_2.Controls.Add(this.btnP6Excecute);
+            this.panel_P6_2.Controls.Add(this.btnP6Execute);
             this.panel_P6_2.Controls.Add(this.pictureBox6);
             this.panel_P6_2.Controls.Add(this.labelP6Head);
             this.panel_P6_2.Controls.Add(this.labelP6_comment);
@@ -1369,7 +1369,7 @@ namespace CreateFolder{
             this.panel22.AutoScroll = true;
             this.panel22.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.panel22.Controls.Add(this.labelP7Report);
-            this.panel22.Controls.Add(this.labelP7finsh);
+            this.panel22.Controls.Add(this.labelP7Finish);
             this.panel22.Font = new System.Drawing.Font("MS UI Gothic", 9F);
             this.panel22.Location = new System.Drawing.Point(48, 159);
             this.panel22.Name = "panel22";
@@ -1386,17 +1386,17 @@ namespace CreateFolder{
             this.labelP7Report.TabIndex = 2;
             this.labelP7Report.Text = "label7";
             // 
-            // labelP7finsh
+            // labelP7Finish
             // 
-            this.labelP7finsh.AutoSize = true;
-            this.labelP7finsh.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            this.labelP7finsh.Location = new System.Drawing.Point(381, 0);
-            this.labelP7finsh.Name = "labelP7finsh";
-            this.labelP7finsh.Size = new System.Drawing.Size(41, 12);
-            this.labelP7finsh.TabIndex = 1;
-            this.labelP7finsh.TabStop = true;
-            this.labelP7finsh.Text = "reports";
-            this.labelP7finsh.Visible = false;
+            this.labelP7Finish.AutoSize = true;
+            this.labelP7Finish.ImeMode = System.Windows.Forms.ImeMode.NoControl;
+            this.labelP7Finish.Location = new System.Drawing.Point(381, 0);
+            this.labelP7Finish.Name = "labelP7Finish";
+            this.labelP7Finish.Size = new System.Drawing.Size(41, 12);
+            this.labelP7Finish.TabIndex = 1;
+            this.labelP7Finish.TabStop = true;
+            this.labelP7Finish.Text = "reports";
+            this.labelP7Finish.Visible = false;
             // 
             // pictureBox7
             // 
@@ -2355,8 +2355,8 @@ namespace CreateFolder{
             this.textBoxTRP7PassConfirm.PasswordChar = '*';
             this.textBoxTRP7PassConfirm.Size = new System.Drawing.Size(388, 19);
             this.textBoxTRP7PassConfirm.TabIndex = 11;
-            this.textBoxTRP7PassConfirm.Enter += new System.EventHandler(this.textBoxTRP6PassConfirm_Enter);
-            this.textBoxTRP7PassConfirm.Leave += new System.EventHandler(this.textBoxTRP6PassConfirm_Leave);
+            this.textBoxTRP7PassConfirm.Enter += new System.EventHandler(this.textBoxTRP7PassConfirm_Enter);
+            this.textBoxTRP7PassConfirm.Leave += new System.EventHandler(this.textBoxTRP7PassConfirm_Leave);
             // 
             // textBoxTRP7Pass
             // 
@@ -2366,8 +2366,8 @@ namespace CreateFolder{
             this.textBoxTRP7Pass.PasswordChar = '*';
             this.textBoxTRP7Pass.Size = new System.Drawing.Size(388, 19);
             this.textBoxTRP7Pass.TabIndex = 10;
-            this.textBoxTRP7Pass.Enter += new System.EventHandler(this.textBoxTRP6Pass_Enter);
-            this.textBoxTRP7Pass.Leave += new System.EventHandler(this.textBoxTRP6Pass_Leave);
+            this.textBoxTRP7Pass.Enter += new System.EventHandler(this.textBoxTRP7Pass_Enter);
+            this.textBoxTRP7Pass.Leave += new System.EventHandler(this.textBoxTRP7Pass_Leave);
             // 
             // label_TRP7_Password
             // 
@@ -3250,17 +3250,17 @@ namespace CreateFolder{
             this.btnP5Execute.UseVisualStyleBackColor = false;
             this.btnP5Execute.Click += new System.EventHandler(this.btnP5Execute_Click);
             // 
-            // btnP6Excecute
+            // btnP6Execute
             // 
-            this.btnP6Excecute.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            this.btnP6Excecute.Location = new System.Drawing.Point(445, 392);
-            this.btnP6Excecute.Name = "btnP6Excecute";
-            this.btnP6Excecute.Size = new System.Drawing.Size(75, 23);
-            this.btnP6Excecute.TabIndex = 3;
-            this.btnP6Excecute.Text = "Execute";
-            this.btnP6Excecute.UseVisualStyleBackColor = true;
-            this.btnP6Excecute.Visible = false;
-            this.btnP6Excecute.Click += new System.EventHandler(this.buttonP6Excecute_Click);
+            this.btnP6Execute.ImeMode = System.Windows.Forms.ImeMode.NoControl;
+            this.btnP6Execute.Location = new System.Drawing.Point(445, 392);
+            this.btnP6Execute.Name = "btnP6Execute";
+            this.btnP6Execute.Size = new System.Drawing.Size(75, 23);
+            this.btnP6Execute.TabIndex = 3;
+            this.btnP6Execute.Text = "Execute";
+            this.btnP6Execute.UseVisualStyleBackColor = true;
+            this.btnP6Execute.Visible = false;
+            this.btnP6Execute.Click += new System.EventHandler(this.buttonP6Execute_Click);
             // 
             // btnP7Top
             // 

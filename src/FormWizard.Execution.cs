@@ -18,7 +18,7 @@ namespace CreateFolder
     /// <summary>セットアップウィザードを起動するWizardForm クラス</summary>
     public partial class FormWizard : Form
     {
-        private void setReportCreateFolderAddressMsg(bool finishFlg, Label wkLabel)
+        private void setReportCreateFolderAddressMsg(bool finishFlg, Label reportLabel)
         {
             LOG.DebugFormat("{0}：start", System.Reflection.MethodBase.GetCurrentMethod().Name);
 
@@ -128,7 +128,7 @@ namespace CreateFolder
                 //接続制限の解除を行うかの出力
                 stringbuilder.AppendFormat("  {0}\t{1}\n\n", CreateFolder.Properties.Resources.SET_REPORT_CREATE_FOLDER_ADDRESS_MSG_13_13, baEnabled);
             }
-            wkLabel.Text = stringbuilder.ToString();
+            reportLabel.Text = stringbuilder.ToString();
 
 #endregion
 
@@ -212,8 +212,8 @@ namespace CreateFolder
              */
             MachineControl mc = null;
             ErrorCode rslt = ErrorCode.NOERROR;
-            labelP7finsh.Text = string.Empty;
-            labelP7finsh.Links.Clear();
+            labelP7Finish.Text = string.Empty;
+            labelP7Finish.Links.Clear();
             labelP7Report.Text = string.Empty;
             // 直接登録手順リンクメッセージ
             string directRegistLinkMsg = string.Format("{0}\n{1}",
@@ -313,10 +313,10 @@ namespace CreateFolder
                 string shareFolderName = createNewFolderRadioButton.Checked ? textBoxFolderName.Text : cmbP2Folder.Text;
                 string shareFolderPath = createNewFolderRadioButton.Checked ? textBoxFolderPath.Text : string.Empty;
 
-                if (!executeCreateFolder(shareFolderName, shareFolderPath, this.cmbP3UserName.Text, this.textBoxP3Pass.Text, labelP7finsh))
+                if (!executeCreateFolder(shareFolderName, shareFolderPath, this.cmbP3UserName.Text, this.textBoxP3Pass.Text, labelP7Finish))
                 {
                     // 結果画面へ遷移
-                    setFinishPage(CreateFolder.Properties.Resources.MSG_FAILED_CREATION_SHARE_FOLDER +"\n", string.Empty, directRegistLinkMsg, labelP7finsh.Text);
+                    setFinishPage(CreateFolder.Properties.Resources.MSG_FAILED_CREATION_SHARE_FOLDER +"\n", string.Empty, directRegistLinkMsg, labelP7Finish.Text);
                     LOG.DebugFormat("{0}：end3", System.Reflection.MethodBase.GetCurrentMethod().DeclaringType.Name);
                     return ErrorCode.ERROR;
                 }
@@ -466,7 +466,7 @@ namespace CreateFolder
         private bool executeCreateFolder(string pFolderName, string pFolderPath, string pLoginUserName, string password, LinkLabel reportLabel)
         {
             LOG.DebugFormat("{0}：start", System.Reflection.MethodBase.GetCurrentMethod().Name);
-            List<ShareFolderManager.ShareUser> sadd = null;
+            List<ShareFolderManager.ShareUser> currentUsers = null;
             string wPath = String.Empty;
             string accessPath = String.Empty;
             bool results = true;
@@ -491,19 +491,19 @@ namespace CreateFolder
                     //+++++++++++++++++++++++++++++++++++++++++++++++++++++++++++++
                     //すでに共有に設定されているユーザを取得
                     //+++++++++++++++++++++++++++++++++++++++++++++++++++++++++++++
-                    sadd = ShareFolderManager.GetFolderCurrentUsers(pFolderName);
+                    currentUsers = ShareFolderManager.GetFolderCurrentUsers(pFolderName);
                 }
 
                 //+++++++++++++++++++++++++++++++++++++++++++++++++++++++++++++
                 //新規登録ユーザの追加
                 //+++++++++++++++++++++++++++++++++++++++++++++++++++++++++++++
-                List<ShareFolderManager.ShareUser> swk = new List<ShareFolderManager.ShareUser>();
+                List<ShareFolderManager.ShareUser> newShareUsers = new List<ShareFolderManager.ShareUser>();
                 //既存登録設定を保持
-                if (sadd != null)
+                if (currentUsers != null)
                 {
-                    foreach (ShareFolderManager.ShareUser su in sadd)
+                    foreach (ShareFolderManager.ShareUser su in currentUsers)
                     {
-                        swk.Add(su);
+                        newShareUsers.Add(su);
                     }
                 }
 
@@ -514,7 +514,7 @@ namespace CreateFolder
                 shu.AccountName = pLoginUserName;
                 shu.AceType = AceType.AccessAllowed ;
                 // ログイン情報と同じユーザ情報を登録済みの場合は削除する
-                addShareUser(shu, swk);
+                addShareUser(shu, newShareUsers);
 
                 if (string.IsNullOrEmpty(password) || password.Equals(CreateFolder.Properties.Resources.TXT_P3_INITIAL_001))
                 {
@@ -525,9 +525,9 @@ namespace CreateFolder
                     shu.AccountName = "Everyone";
                     shu.AceType = AceType.AccessAllowed;
                     // ログイン情報と同じユーザ情報を登録済みの場合は削除する
-                    addShareUser(shu, swk);
+                    addShareUser(shu, newShareUsers);
                 }
-                ShareFolderManager.ChangeStatus(pFolderName, swk.ToArray());
+                ShareFolderManager.ChangeStatus(pFolderName, newShareUsers.ToArray());
 
                 //+++++++++++++++++++++++++++++++++++++++++++++++++++++++++++++
                 //フルコントロールの権限を指定
@@ -616,7 +616,7 @@ namespace CreateFolder
                     //入力値が正常でない エラー番号９
                     //エラー内容 : 共有フォルダの作成に失敗しました を確認メッセージを表示する
                     StringBuilder stringbuilder2 = new StringBuilder();
-                    stringbuilder2.Append(CreateFolder.Properties.Resources.CREATE_FOLDER_FAILED + "ErrorNo=[" + (uint)9 + "]\n\n");
+                    stringbuilder2.Append(CreateFolder.Properties.Resources.CREATE_FOLDER_FAILED + "ErrorNo=[" + (uint)ShareFolderManager.ErrorCode.INVALID_NAME + "]\n\n");
                     stringbuilder2.Append("  " + CreateFolder.Properties.Resources.ITEM_SHARE_FOLDER_NAME + folderName + "\n");
                     stringbuilder2.Append("  " + CreateFolder.Properties.Resources.ITEM_DEST_SHARE_FOLDER + folderPath + "\n\n");
                     stringbuilder2.Append(CreateFolder.Properties.Resources.FAILED_CREATION_TARGET_FOLDER + "\n");
@@ -771,8 +771,8 @@ namespace CreateFolder
                 }
 
                 // SMB状態判定処理
-                FormSetup fs = new FormSetup();
-                if (!fs.checkEnableSMB(true))
+                FormSetup formSetup = new FormSetup();
+                if (!formSetup.checkEnableSMB(true))
                 {
                     reportLabel.Text = CreateFolder.Properties.Resources.REPORT_INTERRUPTION_BY_FW_SETTING;
                     return ErrorCode.ERROR;

@@ -181,7 +181,7 @@ namespace CreateFolder
 
         private CreateFolder.NextButton btnP2Next;
 
-        private System.Windows.Forms.LinkLabel labelP7finsh;
+        private System.Windows.Forms.LinkLabel labelP7Finish;
 
         /// <summary>
         /// Returns to the start from the finish page; btnTRP10Top does the same for
@@ -221,7 +221,7 @@ namespace CreateFolder
         /// <summary>
         /// Execute button on page 6, with progressBar1 and labelP6Execute showing progress.
         /// </summary>
-        private CreateFolder.NextButton btnP6Excecute;
+        private CreateFolder.NextButton btnP6Execute;
 
         private System.Windows.Forms.LinkLabel linkLabelP4Connect;
 

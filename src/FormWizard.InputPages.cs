@@ -33,7 +33,7 @@ namespace CreateFolder
                 Point pos = new Point(initPosX, initPosY);
 
                 float fontSize;
-                FontStyle fontSytle;
+                FontStyle fontStyle;
 
                 // The first entry is the bold 12pt title. The rest use lineNo from 0 on: entries
                 // before highLightLineNo turn gray, the entry at highLightLineNo is bold blue, and
@@ -41,7 +41,7 @@ namespace CreateFolder
                 if (lineNo < 0)
                 {
                     fontSize = 12f;
-                    fontSytle = FontStyle.Bold;
+                    fontStyle = FontStyle.Bold;
 
                     // 2回目以降のX座標の位置
                     initPosX = PROCEDURE_NAME_INDENT;
@@ -51,12 +51,12 @@ namespace CreateFolder
                 else
                 {
                     fontSize = 9f;
-                    fontSytle = FontStyle.Regular;
+                    fontStyle = FontStyle.Regular;
                     initPosY = initPosY + PROCEDURE_NAME_GAP;
 
                     if (lineNo == highLightLineNo)
                     {
-                        fontSytle = FontStyle.Bold;
+                        fontStyle = FontStyle.Bold;
                         lblProcName.ForeColor = Color.FromArgb(0x00, 0x80, 0xC0);
                     }
                     else if (lineNo < highLightLineNo)
@@ -65,7 +65,7 @@ namespace CreateFolder
                     }
                 }
 
-                lblProcName.Font = new Font(Properties.Resources.FONT, fontSize, fontSytle);
+                lblProcName.Font = new Font(Properties.Resources.FONT, fontSize, fontStyle);
                 lblProcName.AutoSize = true;
                 lblProcName.Location = pos;
                 panel.Controls.Add(lblProcName);
@@ -194,10 +194,10 @@ namespace CreateFolder
             mfpTable.Clear();
 
             OctetString community = new OctetString("public");
-            // GetMFPList reads localBroadCasetAddr, so setListBoxMFPList must compute it before
+            // GetMFPList reads localBroadcastAddr, so setListBoxMFPList must compute it before
             // calling here; otherwise the previous value, or an unparsable one, is used. Port 161
             // is the standard SNMP agent port.
-            IPEndPoint destination = new IPEndPoint(IPAddress.Parse(localBroadCasetAddr), 161);
+            IPEndPoint destination = new IPEndPoint(IPAddress.Parse(localBroadcastAddr), 161);
             Discoverer disc = new Discoverer();
             disc.AgentFound += DiscovererAgentFound;
             // Discover blocks for the 6000 ms timeout while agents answer through
@@ -284,7 +284,7 @@ namespace CreateFolder
                     broadCastAddrArray[i] = (byte)(Byte.Parse(ipArray[i]) | ~Byte.Parse(subNetMaskArray[i]));
                 }
 
-                localBroadCasetAddr = string.Format("{0}.{1}.{2}.{3}", broadCastAddrArray[0], broadCastAddrArray[1], broadCastAddrArray[2], broadCastAddrArray[3]);
+                localBroadcastAddr = string.Format("{0}.{1}.{2}.{3}", broadCastAddrArray[0], broadCastAddrArray[1], broadCastAddrArray[2], broadCastAddrArray[3]);
 
                 GetMFPList();
                 machineSelectControl.setMachineList(machineInfoList);
@@ -647,10 +647,10 @@ namespace CreateFolder
                     try
                     {
                         // フォルダパス取得
-                        var strCommand = getPathFromWindowsName(folderPathSetting);
+                        var parentPath = getPathFromWindowsName(folderPathSetting);
 
                         // フォルダパスの存在チェック
-                        if (!Directory.Exists(strCommand))
+                        if (!Directory.Exists(parentPath))
                         {
                             //フォルダパスがないときはエラー
                             MessageBox.Show(Properties.Resources.TEXT_BOX_FOLDER_PATH_ERROR_TEXT,
@@ -685,7 +685,7 @@ namespace CreateFolder
 
                         // A separator is added only when the parent path lacks a trailing
                         // backslash, so "C:\" does not become "C:\\name".
-                        var strPath = strCommand + (strCommand.EndsWith(@"\") ? @"" : @"\") + folderNameSetting;
+                        var strPath = parentPath + (parentPath.EndsWith(@"\") ? @"" : @"\") + folderNameSetting;
                         if (Directory.Exists(strPath))
                         {
                             StringBuilder sb1 = new StringBuilder();
@@ -742,13 +742,13 @@ namespace CreateFolder
             try
             {
                 // ユーザ名取得
-                var strCommand = cmbP3UserName.Text;
+                var userName = cmbP3UserName.Text;
 
                 // ユーザ名の存在チェック
-                if (!string.IsNullOrEmpty(strCommand))
+                if (!string.IsNullOrEmpty(userName))
                 {
                     // 文字列のバイト数チェック
-                    if (Encoding.GetEncoding("Shift_JIS").GetByteCount(strCommand) > 64)
+                    if (Encoding.GetEncoding("Shift_JIS").GetByteCount(userName) > 64)
                     {
                         MessageBox.Show(Properties.Resources.USER_NAME_LENGTH_ERROR_TEXT,
                             Properties.Resources.USER_NAME_LENGTH_ERROR_CAPTION,
@@ -792,22 +792,22 @@ namespace CreateFolder
             new PasswordCheck().checkPassword(password, passwordConfirm, textBoxName);
         }
 
-        private void textBoxP4Pass_Enter(object sender, EventArgs e)
+        private void textBoxP3Pass_Enter(object sender, EventArgs e)
         {
             FormAddressBookSetting.textBox_EnterCommon(textBoxP3Pass, Properties.Resources.TXT_P3_INITIAL_001, true);
         }
 
-        private void textBoxP4Pass_Leave(object sender, EventArgs e)
+        private void textBoxP3Pass_Leave(object sender, EventArgs e)
         {
             FormAddressBookSetting.textBox_LeaveCommon(textBoxP3Pass, Properties.Resources.TXT_P3_INITIAL_001, true);
         }
 
-        private void textBox4PassConfirm_Enter(object sender, EventArgs e)
+        private void textBoxP3PassConfirm_Enter(object sender, EventArgs e)
         {
             FormAddressBookSetting.textBox_EnterCommon(textBoxP3PassConfirm, Properties.Resources.TXT_P3_INITIAL_002, true);
         }
 
-        private void textBox4PassConfirm_Leave(object sender, EventArgs e)
+        private void textBoxP3PassConfirm_Leave(object sender, EventArgs e)
         {
             FormAddressBookSetting.textBox_LeaveCommon(textBoxP3PassConfirm, Properties.Resources.TXT_P3_INITIAL_002, true);
         }
@@ -944,17 +944,17 @@ namespace CreateFolder
             LOG.DebugFormat("{0}：end {1} [{2}]", MethodBase.GetCurrentMethod().Name, mfpIpAddr, displayedContents);
         }
 
-        private void textP4AddressName_Enter(object sender, EventArgs e)
+        private void textP4Destination_Enter(object sender, EventArgs e)
         {
             FormAddressBookSetting.textBox_EnterCommon(textP4Destination, Properties.Resources.TXT_P4_INITIAL_001, false);
         }
 
-        private void textP4AddressName_Leave(object sender, EventArgs e)
+        private void textP4Destination_Leave(object sender, EventArgs e)
         {
             FormAddressBookSetting.textBox_LeaveCommon(textP4Destination, Properties.Resources.TXT_P4_INITIAL_001, false);
         }
 
-        private void cmbP4FolderPass_SelectedIndexChanged(object sender, EventArgs e)
+        private void cmbP4FolderPath_SelectedIndexChanged(object sender, EventArgs e)
         {
             LOG.DebugFormat("{0}：{1}", MethodBase.GetCurrentMethod().Name, cmbP4FolderPath.SelectedItem);
         }
@@ -1005,7 +1005,7 @@ namespace CreateFolder
         /// </summary>
         /// <param name="sender">送信元</param>
         /// <param name="e">イベントデータ</param>
-        private void buttonP6Excecute_Click(object sender, EventArgs e)
+        private void buttonP6Execute_Click(object sender, EventArgs e)
         {
             LOG.DebugFormat("{0}：start", MethodBase.GetCurrentMethod().DeclaringType.Name);
         }

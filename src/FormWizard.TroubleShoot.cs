@@ -600,22 +600,22 @@ namespace CreateFolder
             FormAddressBookSetting.textBox_LeaveCommon(textBoxTRP6FolderPath, Resources.TXT_P2_INITIAL_002, false);
         }
 
-        private void textBoxTRP6Pass_Enter(object sender, EventArgs e)
+        private void textBoxTRP7Pass_Enter(object sender, EventArgs e)
         {
             FormAddressBookSetting.textBox_EnterCommon(textBoxTRP7Pass, Resources.TXT_P3_INITIAL_001, true);
         }
 
-        private void textBoxTRP6Pass_Leave(object sender, EventArgs e)
+        private void textBoxTRP7Pass_Leave(object sender, EventArgs e)
         {
             FormAddressBookSetting.textBox_LeaveCommon(textBoxTRP7Pass, Resources.TXT_P3_INITIAL_001, true);
         }
 
-        private void textBoxTRP6PassConfirm_Enter(object sender, EventArgs e)
+        private void textBoxTRP7PassConfirm_Enter(object sender, EventArgs e)
         {
             FormAddressBookSetting.textBox_EnterCommon(textBoxTRP7PassConfirm, Resources.TXT_P3_INITIAL_002, true);
         }
 
-        private void textBoxTRP6PassConfirm_Leave(object sender, EventArgs e)
+        private void textBoxTRP7PassConfirm_Leave(object sender, EventArgs e)
         {
             FormAddressBookSetting.textBox_LeaveCommon(textBoxTRP7PassConfirm, Resources.TXT_P3_INITIAL_002, true);
         }
@@ -788,14 +788,14 @@ namespace CreateFolder
                 registrationNo = getTrNumber(info, AddressBookListControl.ADDRESSBOOK_LIST_ITEM.ENTRY_INDEX)
             };
 
-            // Each step goes on only when the device reports a non-zero kind.
+            // Each step goes on only when the device reports a kind other than ERROR.
             HttpResponseMessage res = await machineCtrl.setAddressbookBase(addressBook);
-            if (res.StatusCode != HttpStatusCode.OK || (int)machineCtrl.checkWimErrorCode(res).kind == 0)
+            if (res.StatusCode != HttpStatusCode.OK || machineCtrl.checkWimErrorCode(res).kind == WIM_MESSAGE_KIND.ERROR)
             {
                 return false;
             }
             res = await machineCtrl.setAddressbookFolder(addressBook);
-            if (res.StatusCode != HttpStatusCode.OK || (int)machineCtrl.checkWimErrorCode(res).kind == 0)
+            if (res.StatusCode != HttpStatusCode.OK || machineCtrl.checkWimErrorCode(res).kind == WIM_MESSAGE_KIND.ERROR)
             {
                 return false;
             }

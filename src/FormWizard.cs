@@ -35,7 +35,7 @@ namespace CreateFolder
 		/// <summary>SNMP answers: agent endpoint ("address:port") → device description</summary>
 		private static Hashtable mfpTable = new Hashtable();
 		/// <summary>Broadcast address of the local subnet the SNMP search is sent to</summary>
-		private static string localBroadCasetAddr = string.Empty;
+		private static string localBroadcastAddr = string.Empty;
 
 		private Hashtable folderTable = new Hashtable();
 
@@ -259,7 +259,7 @@ namespace CreateFolder
 			setProcedureNames(procedureNameList, panel_P6_1, 5);
 
 			labelP6Head.Text = CreateFolder.Properties.Resources.FORM_WIZARD_EXECUTING_TITLE;
-			btnP6Excecute.Text = CreateFolder.Properties.Resources.ITEM_BUTTON_EXECUTE;
+			btnP6Execute.Text = CreateFolder.Properties.Resources.ITEM_BUTTON_EXECUTE;
 
 			//作成完了画面
 			setProcedureNames(procedureNameList, panel_P7_1, 6);

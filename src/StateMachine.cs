@@ -127,7 +127,7 @@ namespace CreateFolder
             {
                 case StateType.STANDBY:
                     // 次状態へ
-                    nextState = performEventStanby(ev);
+                    nextState = performEventStandby(ev);
                     break;
                 case StateType.CREATE_FOLDER_SETUP:
                     // 次状態へ
@@ -220,7 +220,7 @@ namespace CreateFolder
         /// スタンバイ画面でのイベント発生
         /// </summary>
         /// <param name="ev">イベント</param>
-        static private StateType performEventStanby(EventType ev)
+        static private StateType performEventStandby(EventType ev)
         {
             LOG.DebugFormat("{0}：start", MethodInfo.GetCurrentMethod().Name);
 

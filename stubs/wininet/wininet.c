@@ -1,5 +1,5 @@
 /*
- * Stands in for InternetGetConnectedState of Windows' wininet.dll (FormWizard_form1.cs:496),
+ * Stands in for InternetGetConnectedState of Windows' wininet.dll (FormWizard.Fields.cs),
  * which Mono cannot load: it answers from the real interfaces. An interface that is up and
  * running, not loopback, with an IPv4 address means a LAN connection (flags
  * INTERNET_CONNECTION_LAN); with none the machine is offline (INTERNET_CONNECTION_OFFLINE, FALSE).
