@@ -367,13 +367,13 @@ namespace CreateFolder
             // name. An empty result means neither could be found.
             if (this.hostname != string.Empty)
             {
-                string strLocalIP = pMachineInfo;
+                string machineIp = pMachineInfo;
                 if (this.ipaddr != string.Empty)
                 {
-                    int pos_tmp = strLocalIP.LastIndexOf('.');
+                    int pos_tmp = machineIp.LastIndexOf('.');
                     int pos_my = ipaddr.LastIndexOf('.');
 
-                    if (pos_tmp > 0 && strLocalIP.Substring(0, pos_tmp).Equals(ipaddr.Substring(0, pos_my)))
+                    if (pos_tmp > 0 && machineIp.Substring(0, pos_tmp).Equals(ipaddr.Substring(0, pos_my)))
                     {
                         //同一ネットワーク内
                         rhostName = this.hostname;
@@ -702,16 +702,16 @@ namespace CreateFolder
                         // input passed all checks.
                         return;
                     }
-                    catch (Exception exSmb)
+                    catch (Exception ex)
                     {
-                        Console.Out.WriteLine(exSmb.ToString());
-                        LOG.ErrorFormat("{0}：！！！ 共有フォルダー作成エラー  \n" + exSmb.ToString()
+                        Console.Out.WriteLine(ex.ToString());
+                        LOG.ErrorFormat("{0}：！！！ 共有フォルダー作成エラー  \n" + ex.ToString()
                             + "\n*******************************", MethodBase.GetCurrentMethod().DeclaringType.Name);
                         LOG.DebugFormat("{0}：end", MethodBase.GetCurrentMethod().DeclaringType.Name);
                         // Every validation failure is thrown again, wrapped, so the caller sees an
                         // exception and does not advance the wizard. The message box has already
                         // been shown by then.
-                        throw new Exception(string.Format("{0}", exSmb.ToString()));
+                        throw new Exception(string.Format("{0}", ex.ToString()));
                     }
                 }
                 else if (String.IsNullOrEmpty(existingFolder))
@@ -766,12 +766,12 @@ namespace CreateFolder
                 // shows up on the next step.
                 return;
             }
-            catch (Exception exWmi)
+            catch (Exception ex)
             {
-                Console.Out.WriteLine(exWmi.ToString());
-                LOG.ErrorFormat("{0}：！！！ 共有フォルダー作成エラー  \n" + exWmi.ToString()
+                Console.Out.WriteLine(ex.ToString());
+                LOG.ErrorFormat("{0}：！！！ 共有フォルダー作成エラー  \n" + ex.ToString()
                     + "\n*******************************", MethodBase.GetCurrentMethod().DeclaringType.Name);
-                throw new Exception(string.Format("{0}", exWmi.ToString()));
+                throw new Exception(string.Format("{0}", ex.ToString()));
             }
             finally
             {

@@ -2313,22 +2313,22 @@ namespace CreateFolder
                 var elements = htmlDoc.DocumentNode.SelectNodes(XPATH_WIM_MAINTENANCE_HIDDEN_FORM);
                 if (elements != null)
                 {
-                    foreach (var tdTag in elements)
+                    foreach (var element in elements)
                     {
-                        wimAddressbookDisplayItems.Add(tdTag.Attributes["name"].Value);
-                        wimAddressbookDisplayItems.Add(tdTag.Attributes["value"].Value);
+                        wimAddressbookDisplayItems.Add(element.Attributes["name"].Value);
+                        wimAddressbookDisplayItems.Add(element.Attributes["value"].Value);
                     }
                 }
                 // 自動削除
                 elements = htmlDoc.DocumentNode.SelectNodes(XPATH_WIM_MAINTENANCE_AUTO_DELETE);
                 if (elements != null)
                 {
-                    foreach (var tdTag in elements)
+                    foreach (var element in elements)
                     {
-                        if (tdTag.Attributes.Contains("checked"))
+                        if (element.Attributes.Contains("checked"))
                         {
-                            wimAddressbookDisplayItems.Add(tdTag.Attributes["name"].Value);
-                            wimAddressbookDisplayItems.Add(tdTag.Attributes["value"].Value);
+                            wimAddressbookDisplayItems.Add(element.Attributes["name"].Value);
+                            wimAddressbookDisplayItems.Add(element.Attributes["value"].Value);
                             break;
                         }
                     }
@@ -2337,12 +2337,12 @@ namespace CreateFolder
                 elements = htmlDoc.DocumentNode.SelectNodes(XPATH_WIM_MAINTENANCE_DISP_ITEM_LIST);
                 if (elements != null)
                 {
-                    foreach (var tdTag in elements[0].ChildNodes)
+                    foreach (var element in elements[0].ChildNodes)
                     {
-                        if (tdTag.Name.Equals("li") && tdTag.Attributes.Contains("class"))
+                        if (element.Name.Equals("li") && element.Attributes.Contains("class"))
                         {
                             wimAddressbookDisplayItems.Add(ADDRESSBOOK_HEADER);
-                            wimAddressbookDisplayItems.Add(tdTag.Attributes["id"].Value);
+                            wimAddressbookDisplayItems.Add(element.Attributes["id"].Value);
                         }
                     }
                 }
