@@ -834,8 +834,8 @@ namespace CreateFolder
             string uriSaveUser = string.Format(URI_FORMAT_ADDR_SET_USER, baseAddressStr, machineLang);
             LOG.InfoFormat("{0}：WIM アドレス帳登録 07.リクエスト:\nURI:{1}\nwimStr:{2}\nentryIndexInStr:{3}\naddressName:{4}\nauthUserName:{5}\nfolderPath:{6}",
                 MethodBase.GetCurrentMethod().DeclaringType.Name, uriSaveUser, wimStr, entryIndexInStr, setting.addressName, setting.authUserName, setting.folderPath);
-            HttpResponseMessage responseUpdateAddress2 = await postAsync("アドレス帳登録！", client, uriSaveUser, updateAddressParams);
-            string responseBodyAsText2 = responseUpdateAddress2.Content.ReadAsStringAsync().Result;
+            HttpResponseMessage responseUpdateAddress = await postAsync("アドレス帳登録！", client, uriSaveUser, updateAddressParams);
+            string responseBodyAsText2 = responseUpdateAddress.Content.ReadAsStringAsync().Result;
             LOG.InfoFormat("{0}：WIM 07.アドレス帳登録 レスポンス:\n{1}",
                 MethodBase.GetCurrentMethod().DeclaringType.Name, responseBodyAsText2);
 
